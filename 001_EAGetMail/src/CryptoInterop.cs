@@ -1,0 +1,972 @@
+using System;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
+using System.Runtime.InteropServices;
+using System.ComponentModel;
+using EAGetMail;
+
+namespace EAGetMail
+{
+	/// <summary>
+	/// Native win32 method calling for cryptography
+	/// </summary>
+	internal class CryptoInterop
+	{
+		public static readonly uint KeyProvHandlePropId = 1;
+		public static readonly uint KeyProvInfoPropId = 2;
+		public static readonly uint CRYPT_MACHINE_KEYSET = 0x00000020;
+		public static readonly uint CRYPT_USER_KEYSET = 0x00001000;
+
+		public static readonly uint KeySpecKeyExchange = 1;
+		public static readonly uint KeySpecSignature = 2;
+
+		public static readonly uint X509AsnEncoding = 0x00000001;
+		public static readonly uint Pkcs7AsnEncoding = 0x00010000;
+
+	    /// <summary>
+	    /// This OID is the MD5 hash algorithm. SignMessage takes its hash OID as a parameter and
+	    /// does not read this field.
+	    /// </summary>
+	    public static string HashAlgorithmOid = "1.2.840.113549.2.5";
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CertGetCertificateContextProperty(
+			IntPtr p0,
+			uint p1,
+			IntPtr p2,
+			ref uint p3);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CertSetCertificateContextProperty(
+			IntPtr p0,
+			uint p1,
+			uint p2,
+			IntPtr p3);
+
+		public struct DataBlob
+		{
+			public uint Length;
+			public IntPtr Data;
+		}
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern IntPtr PFXImportCertStore(
+			ref DataBlob p0,
+			IntPtr password,
+			uint p2
+			);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CertCloseStore(
+			IntPtr p0,
+			uint p1
+			);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern IntPtr CertCreateCertificateContext(
+			uint p0,
+			IntPtr p1,
+			uint p2
+			);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern IntPtr CertFindCertificateInStore(
+			IntPtr p0,
+			uint p1,
+			uint p2,
+			uint p3,			
+			IntPtr p4,
+			IntPtr p5
+			);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CertFreeCertificateContext(
+			IntPtr p0
+			);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern IntPtr CertDuplicateCertificateContext(
+			IntPtr p0
+			);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern IntPtr CertOpenStore(
+			IntPtr p0,
+			uint p1,
+			IntPtr p2,
+			uint p3,
+			IntPtr p4			
+			);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CertAddCertificateContextToStore(
+			IntPtr p0,
+			IntPtr p1,
+			uint p2,
+			ref IntPtr p3);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CryptSignMessage(
+			ref SignMessagePara p0,
+			bool p1,
+			uint p2,
+			IntPtr[] p3,
+			uint[] p4,
+			IntPtr p5,
+			ref uint p6			
+			);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CryptEncryptMessage(
+			ref EncryptMessagePara p0,
+			uint p1,
+			IntPtr[] p2,
+			IntPtr p3,
+			uint p4,
+			IntPtr p5,
+			ref uint p6);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CryptDecryptMessage(
+			ref DecryptMessagePara p0,
+			IntPtr p1,
+			uint p2,
+			IntPtr p3,
+			ref uint p4,
+			IntPtr p5);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CryptVerifyMessageSignature(
+			ref VerifyMessagePara p0,
+			uint p1,
+			IntPtr p2,
+			uint p3,
+			IntPtr p4,
+			ref uint p5,
+			ref IntPtr p6);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CryptVerifyDetachedMessageSignature(
+			ref VerifyMessagePara p0,
+			uint p1,
+			IntPtr p2,
+			uint p3,
+			uint p4,
+			IntPtr p5,
+			IntPtr p6,
+			ref IntPtr p7);
+
+		[DllImport("advapi32.dll", SetLastError = true, CharSet=CharSet.Ansi)]
+		public static extern bool CryptAcquireContextA(
+			ref IntPtr phProv,
+			string pszContainer,
+			string pszProvider,
+			uint dwProvType,
+			uint dwFlags);
+
+		[DllImport("advapi32.dll", SetLastError = true, CharSet = CharSet.Auto)]
+		public static extern bool CryptReleaseContext(
+			IntPtr p0,
+			uint p1
+			);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CryptEncodeObject(
+			uint p0,   // encodeType
+			IntPtr p1,   // structureType
+			IntPtr p2,   // *structureInfo
+			IntPtr p3,   // *encodedData
+			ref uint p4    // *encodedDataLen
+			);
+
+		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
+		public static extern bool CryptDecodeObject(
+			uint p0,   // dwCertEncodingType 	
+			IntPtr p1,   // szStructureType 	
+			IntPtr p2,   // pbEncoded	
+			uint p3,    // cbEncoded	
+			uint p4,   // dwFlags	
+			IntPtr p5,   // pvStructureInfo 	
+			ref uint p6    // pcbStructureInfo 	
+			);
+
+		/// <summary>
+		/// Field order and types must match the native sign parameter block exactly, because CbSize
+		/// and the marshaled layout are passed straight to crypt32.
+		/// </summary>
+		public struct SignMessagePara
+		{
+			public uint CbSize; //	The size of the structure.
+			public uint EncodingType; //	The encoding type used. 
+			public IntPtr SigningCertificate; //	The certificate used to sign the message. 
+			public AlgorithmIdentifier HashAlgorithm;
+			public IntPtr HashAuxInfo;
+			public uint CertCount;
+			public IntPtr CertArray;
+			public uint AuthAttrCount;
+			public IntPtr AuthAttrs;
+			public uint UnauthAttrCount;
+			public IntPtr UnauthAttrs;
+			public uint Flags;
+			public IntPtr CrlCount;
+			public uint CrlArray;
+			public uint SignerFlags;
+			public AlgorithmIdentifier ParamsAlgorithm;
+			public IntPtr ExtraData;
+		}
+
+		public struct AlgorithmIdentifier
+		{
+			public string Oid; // The object identifier of the algorithm.
+			public ByteBlob Parameters;
+		}
+
+		public struct ByteBlob
+		{
+			public int Length;
+			public IntPtr Data;
+		}
+
+		/// <summary>
+		/// Field order and types must match the native encrypt parameter block, because the
+		/// structure is marshaled by reference.
+		/// </summary>
+		public struct EncryptMessagePara
+		{
+			public uint CbSize; // The size of the structure.
+			public uint EncodingType; // The encoding type used.
+			public IntPtr CryptProvider;
+			public AlgorithmIdentifier EncryptionAlgorithm;
+			public IntPtr RecipientCerts;
+			public uint Flags;
+			public uint InnerContentType;
+		}
+
+		public struct DecryptMessagePara
+		{
+			public uint CbSize; // The size of the structure in bytes.
+			public uint EncodingType; // The encoding/decoding type to use. 
+			public uint CertStoreCount; // The number of certificate store handles.
+			public IntPtr CertStores; // An array of store handles.
+			public uint Flags;
+		}
+
+        public struct VerifyMessagePara
+		{
+			public uint CbSize; // The size of the structure.
+			public uint EncodingType; // The encoding type used. 
+			public IntPtr CryptProvider;
+			public IntPtr SignerCertificateCallback;
+			public IntPtr SignerCertificateArg;
+		}
+
+        public struct NamedBlob
+		{	
+			public string Value;
+			public bool IsCritical;
+			public DataBlob Blob;
+		}
+
+		public struct AlgorithmPair
+		{
+			public AlgorithmIdentifier Algorithm;
+			public TypedBlob Parameters;
+		}
+
+		public struct ProviderInfo
+		{
+			public uint Type;
+			public IntPtr Handle;
+			public uint Count;
+			public IntPtr Pointer;
+			public IntPtr Buffer;
+		}
+
+		public struct TimeSpan
+		{
+			public uint Low;
+			public uint High;
+		}
+
+		public struct TypedBlob
+		{
+			public int Kind;
+			public IntPtr Data;
+			public uint Size;
+		}
+
+		public struct CertificateInfo
+		{
+			public uint Version;
+			public ByteBlob SerialNumber;
+			public AlgorithmIdentifier SignatureAlgorithm;
+			public ByteBlob Issuer;
+			public TimeSpan NotBefore;
+			public TimeSpan NotAfter;
+			public ByteBlob Subject;
+			public AlgorithmPair SubjectPublicKeyInfo;
+			public TypedBlob IssuerUniqueId;
+			public TypedBlob SubjectUniqueId;
+			public uint ExtensionCount;
+			public IntPtr Extensions;
+		}
+
+		public struct PolicyInfo
+		{
+			public IntPtr PolicyId;
+			public IntPtr Qualifiers;
+			public uint Flags;
+			public uint Count;
+			public uint Kind;
+			public IntPtr Data;
+			public uint Length;
+		}
+
+		public struct BufferDescriptor
+		{
+			public IntPtr Pointer;
+			public uint Size;
+			public IntPtr Context;
+		}
+
+
+		/// <summary>
+		/// Chooses detached verification for multipart/signed, otherwise treats the last attachment
+		/// as an enveloped PKCS#7 blob. It replaces the message body with the signed content and
+		/// returns the signer certificate.
+		/// </summary>
+		protected internal static Certificate VerifySignature(Mail oTc1) {
+			string strContentType = oTc1.Headers.GetValueOfKey("Content-Type").ToLower();
+			if (strContentType.IndexOf("multipart/signed") != -1)
+			{
+				return VerifyDetachedSignature(oTc1);
+			}
+			else
+			{
+				Attachment[] atts = oTc1.Attachments;
+				// A message with no attachments carries no signature blob to check.
+				if (atts.Length == 0)
+					throw new Exception("Invalid message signature");
+
+				Attachment signAttachment = atts[atts.Length - 1];
+				IntPtr pData=IntPtr.Zero;
+				uint dwDataLen=0;
+				IntPtr ptrHandle = IntPtr.Zero;
+				IntPtr pCertSet = IntPtr.Zero;
+				try
+				{												
+					byte[] byData = signAttachment.Content;
+					dwDataLen = (uint)byData.Length;
+					pData = Marshal.AllocHGlobal(byData.Length);
+					Marshal.Copy(byData, 0, pData, byData.Length);
+					VerifyMessagePara para = new VerifyMessagePara();
+					para.CbSize = (uint)Marshal.SizeOf( typeof(VerifyMessagePara) );
+					para.EncodingType = Pkcs7AsnEncoding | X509AsnEncoding;
+					para.CryptProvider = IntPtr.Zero;
+					para.SignerCertificateCallback = IntPtr.Zero;
+					para.SignerCertificateArg = IntPtr.Zero;
+
+					uint decryptedLength = 0;
+					bool bRet = false;
+					// The first call, with a null output buffer, only reports the size of the
+					// signed content in decryptedLength.
+					bRet = CryptVerifyMessageSignature(ref para, 0, pData, dwDataLen, pCertSet, ref decryptedLength, ref ptrHandle);
+
+					// The signer context from the sizing call is freed here, so the second call's
+					// context is the only one that stays alive.
+					if (ptrHandle != IntPtr.Zero)
+					{
+						CertFreeCertificateContext(ptrHandle);
+						ptrHandle = IntPtr.Zero;
+					}
+
+					if (!bRet)
+					{
+						throw new System.ComponentModel.Win32Exception();
+					}
+
+                    // The signed content is written into pCertSet; despite its name, it holds
+                    // message bytes, not certificates.
+                    pCertSet = Marshal.AllocHGlobal((int)decryptedLength);
+                    bRet = CryptVerifyMessageSignature(ref para, 0, pData, dwDataLen, pCertSet, ref decryptedLength, ref ptrHandle);
+                    
+                    if (!bRet)
+                    {
+                        throw new System.ComponentModel.Win32Exception();
+                    }                    
+					
+					byte[] reversedbytes = new byte[decryptedLength];
+					Marshal.Copy(pCertSet, reversedbytes, 0, reversedbytes.Length );
+
+					StringBuilder sbAdd = new StringBuilder();
+
+					ByteCursor oBuffer = (ByteCursor)reversedbytes;
+
+					int nStart = 0;
+					int nEnd = 0;
+
+					// The inner content often lacks the outer headers. Each listed header the
+					// inner bytes lack is copied from the outer message so the reloaded mail keeps
+					// its sender, recipients, date and subject.
+					string strAddHeader = "";
+                    string[] sAdd = new string[] { "Received", "Reply-To", "Message-ID", "From",
+												   "To", "Cc", "Date", "Subject"};
+                    int nAdd = sAdd.Length;
+
+					HeaderCollection hcTc1 = oTc1.Headers;
+					for (int i = 0; i<nAdd; i++)
+					{
+						// EnumHeader returning true means the inner content already has this
+						// header, so the outer value is not added.
+						if (MailUtil.EnumHeader(oBuffer, sAdd[i], ref strAddHeader, ref nStart, ref nEnd))
+							continue;
+
+						// Outer headers that are missing or only whitespace are skipped and not
+						// written as empty lines.
+						strAddHeader = hcTc1.GetValueOfKey(sAdd[i]).Trim(" \r\n\t".ToCharArray());
+						if (strAddHeader.Length > 0)
+						{
+							sbAdd.Append(sAdd[i]);
+							sbAdd.Append(":");
+							sbAdd.Append(strAddHeader);
+							sbAdd.Append("\r\n");
+						}
+					}
+
+					// The buffer is sized from the character count while the header bytes come
+					// from Encoding.Default. The two match only while every header character
+					// encodes to a single byte.
+					byte[] buff = new byte[sbAdd.Length + decryptedLength];
+
+					if (sbAdd.Length > 0)
+					{
+						reversedbytes = Encoding.Default.GetBytes(sbAdd.ToString());
+						Buffer.BlockCopy(reversedbytes, 0, buff, 0, reversedbytes.Length);
+					}
+
+					Marshal.Copy(pCertSet, buff, sbAdd.Length, (int)decryptedLength);
+
+					// Reloading replaces the message with the restored headers plus the verified
+					// inner content.
+					oTc1.Load(buff);
+
+					Certificate oCert = new Certificate();
+					oCert.m_hCertContext = ptrHandle;
+
+					if (pData != IntPtr.Zero)
+					{
+						Marshal.FreeHGlobal(pData);
+						pData = IntPtr.Zero;
+					}
+
+					if (pCertSet != IntPtr.Zero)
+					{
+						Marshal.FreeHGlobal(pCertSet);
+						pCertSet = IntPtr.Zero;
+					}
+
+					return oCert;
+				}
+				catch (Exception ep)
+				{
+					if (pData != IntPtr.Zero)
+					{
+						Marshal.FreeHGlobal(pData);
+						pData = IntPtr.Zero;
+					}
+
+					if (pCertSet != IntPtr.Zero)
+					{
+						Marshal.FreeHGlobal(pCertSet);
+						pCertSet = IntPtr.Zero;
+					}
+					throw ep;
+				}
+			}
+		}
+
+		protected internal static Certificate VerifyDetachedSignature(Mail oTc1)
+		{
+			Attachment[] atts = oTc1.Attachments;
+			if (atts.Length == 0)
+				throw new Exception("Invalid message signature");
+
+			Attachment signAttachment = atts[atts.Length - 1];			
+
+			ByteCursor oBuffer = (ByteCursor)oTc1.Content;
+
+			oBuffer = ByteCursor.FindAtt(oBuffer, oTc1.bodyStartIndex);
+
+			int cmp = oBuffer.Index;
+			ByteCursor tmpBuffer = oBuffer.nextPart();
+
+			if (tmpBuffer != null)
+				cmp = tmpBuffer.Index;
+
+			// Worked example: a signed part starting at offset 100 and a signature part starting
+			// at 350 give 250 bytes, trimmed to 248 when more than 2.
+			int nLength = signAttachment.m_startIndex - cmp;
+			if (nLength > 2)
+				nLength -= 2; //get rid of <CRLF>
+
+			// These hold one-element arrays of the content pointer and its length, as
+			// CryptVerifyDetachedMessageSignature takes parallel arrays for the detached parts.
+			IntPtr p1 = Marshal.AllocHGlobal(2 * IntPtr.Size);
+			IntPtr p2 = Marshal.AllocHGlobal(2 * IntPtr.Size);
+
+			IntPtr pContent = Marshal.AllocHGlobal(nLength);
+			Marshal.Copy(oTc1.Content, cmp, pContent, nLength);
+
+			Marshal.WriteIntPtr(p1, pContent);
+			// Only the low 32 bits are written, which fits the DWORD length array the native call
+			// reads.
+			Marshal.WriteInt32(p2, nLength);
+
+			byte[] byData = signAttachment.Content;
+			uint dwDataLen = (uint)byData.Length;
+			IntPtr pData = Marshal.AllocHGlobal(byData.Length);
+			Marshal.Copy(byData, 0, pData, byData.Length);
+			// The message carries a single detached content part, so the arrays above hold exactly
+			// one entry.
+			uint cToBeSigned = 1;
+			VerifyMessagePara para = new VerifyMessagePara();
+			para.CbSize = (uint)Marshal.SizeOf( typeof(VerifyMessagePara) );
+			para.EncodingType = Pkcs7AsnEncoding | X509AsnEncoding;
+			para.CryptProvider = IntPtr.Zero;
+			para.SignerCertificateCallback = IntPtr.Zero;
+			para.SignerCertificateArg = IntPtr.Zero;
+			IntPtr ptrHandle = IntPtr.Zero;
+			bool bRet = false;
+
+			bRet = CryptVerifyDetachedMessageSignature(
+				ref para,
+				0,
+				pData,
+				dwDataLen,
+				cToBeSigned,
+				p1,
+				p2,
+				ref ptrHandle);
+
+			// The buffers are freed before the result is checked, so the Win32Exception made next
+			// still reads the error code set by the verify call.
+			Marshal.FreeHGlobal(pData);
+
+			Marshal.FreeHGlobal(p1);
+			Marshal.FreeHGlobal(p2);
+			Marshal.FreeHGlobal(pContent);
+
+			if (!bRet)
+			{
+				throw new System.ComponentModel.Win32Exception();
+			}
+
+			// The returned Certificate takes the signer context that the verify call returned.
+			Certificate oCert = new Certificate();
+			oCert.m_hCertContext = ptrHandle;
+
+			return oCert;
+		}
+
+		/// <summary>
+		/// Decrypts a PKCS#7 enveloped blob and returns its content with missing outer headers
+		/// prepended. With a zero store handle, it opens the current user's personal store itself
+		/// and closes it again on every path.
+		/// </summary>
+		protected internal static byte[] DecryptMessage(Mail oTc1, IntPtr hCertSet, byte[] oFileSignedData) 
+		{
+			bool bRet = false;
+			bool bOpened = false;
+			if (hCertSet == IntPtr.Zero)
+			{
+				// These flags open the current user's existing system store read-only.
+				uint dwFlags = 0x10000; // current user
+                dwFlags |= 0x4000; // open existing
+                dwFlags |= 0x8000; // read only
+
+				// Open the MY store, for the current user
+				IntPtr ptrHeap = Marshal.StringToBSTR("My");
+				IntPtr wszStore = new IntPtr(10); // system store provider
+				hCertSet = CertOpenStore(wszStore, 0, IntPtr.Zero, dwFlags, ptrHeap);
+
+				// The error code is read right away, because the BSTR free below may overwrite the
+				// thread's last error.
+				int nCode = LastError();                
+				
+				Marshal.FreeBSTR(ptrHeap);
+
+				if (hCertSet == IntPtr.Zero)
+				{
+					throw new System.ComponentModel.Win32Exception(nCode);
+				}
+
+				// Only a store opened here is closed later; a caller-supplied handle stays owned
+				// by the caller.
+				bOpened = true;
+			}
+
+			DecryptMessagePara para = new DecryptMessagePara();			
+			para.CbSize = (uint)Marshal.SizeOf( typeof( DecryptMessagePara ) );
+			para.EncodingType = Pkcs7AsnEncoding | X509AsnEncoding;			
+			para.CertStoreCount = 1;
+			// CertStores points to an array of one store handle, which is the store that gets
+			// searched for the recipient's private key.
+			para.CertStores = Marshal.AllocHGlobal(IntPtr.Size);
+			Marshal.WriteIntPtr(para.CertStores, hCertSet);
+		             
+			IntPtr pData = Marshal.AllocHGlobal(oFileSignedData.Length + 1);
+			Marshal.Copy(oFileSignedData, 0, pData, oFileSignedData.Length);
+			IntPtr pReverseData = IntPtr.Zero;
+			
+			try
+			{                
+				uint dwDecryptedLength = 0;
+				// This first pass, with a null output pointer, only sets dwDecryptedLength to the
+				// size needed.
+				bRet = CryptDecryptMessage(
+					ref para,
+					pData,
+					(uint)oFileSignedData.Length,
+					pReverseData,
+					ref dwDecryptedLength,
+					IntPtr.Zero);
+                
+				if (!bRet)
+				{
+					throw new System.ComponentModel.Win32Exception();
+				}
+			
+				pReverseData = Marshal.AllocHGlobal((int) dwDecryptedLength);
+
+				bRet = CryptDecryptMessage(
+					ref para,
+					pData,
+					(uint)oFileSignedData.Length,
+					pReverseData,
+					ref dwDecryptedLength,
+					IntPtr.Zero);
+
+				if (!bRet)
+				{
+					throw new System.ComponentModel.Win32Exception();
+				}
+
+				if (pData != IntPtr.Zero)
+				{
+					Marshal.FreeHGlobal(pData);
+					pData = IntPtr.Zero;
+				}
+
+				// Only the first 256 bytes are scanned for headers, so a header that starts
+				// further into the content is not seen and the outer value gets added.
+				uint nReadLen = dwDecryptedLength;
+				if (nReadLen > 256)
+					nReadLen = 256;
+
+				byte[] byHeaderData = new Byte[nReadLen];
+				Marshal.Copy(pReverseData, byHeaderData, 0, byHeaderData.Length);
+
+				StringBuilder sbAdd = new StringBuilder();
+
+				ByteCursor oBuffer = (ByteCursor)byHeaderData;
+
+				int nStart = 0;
+				int nEnd = 0;
+
+				string strAddHeader = "";
+                string[] sAdd = new string[] { "Received", "Reply-To", "Message-ID", "From",
+												   "To", "Cc", "Date", "Subject"};
+                int nAdd = sAdd.Length;
+
+				HeaderCollection hcTc1 = oTc1.Headers;
+				for (int i = 0; i < nAdd; i++)
+				{
+					if (MailUtil.EnumHeader(oBuffer, sAdd[i], ref strAddHeader, ref nStart, ref nEnd))
+						continue;
+
+					strAddHeader = hcTc1.GetValueOfKey(sAdd[i]).Trim(" \r\n\t".ToCharArray());
+					if (strAddHeader.Length > 0)
+					{
+						sbAdd.Append(sAdd[i]);
+						sbAdd.Append(":");
+						sbAdd.Append(strAddHeader);
+						sbAdd.Append("\r\n");
+					}
+				}
+
+				// The same single-byte encoding assumption as in VerifySignature applies to this
+				// combined buffer.
+				byte[] buff = new byte[sbAdd.Length + dwDecryptedLength];
+
+				if (sbAdd.Length > 0)
+				{
+					byHeaderData = Encoding.Default.GetBytes(sbAdd.ToString());
+					Buffer.BlockCopy(byHeaderData, 0, buff, 0, byHeaderData.Length);
+				}
+
+				Marshal.Copy(pReverseData, buff, sbAdd.Length, (int)dwDecryptedLength);
+
+				if (pReverseData != IntPtr.Zero)
+				{
+					Marshal.FreeHGlobal(pReverseData);
+					pReverseData = IntPtr.Zero;
+				}
+
+				if (para.CertStores != IntPtr.Zero)
+				{                    
+					Marshal.FreeHGlobal(para.CertStores);
+					para.CertStores = IntPtr.Zero;	
+				}                
+
+				if (bOpened && hCertSet != IntPtr.Zero)
+				{
+					CertCloseStore(hCertSet, 0);
+					hCertSet = IntPtr.Zero;
+				}
+
+				return buff;
+			}
+			catch (Exception ep)
+			{
+				if (pData != IntPtr.Zero)
+				{
+					Marshal.FreeHGlobal(pData);
+					pData = IntPtr.Zero;
+				}
+
+				if (pReverseData != IntPtr.Zero)
+				{
+					Marshal.FreeHGlobal(pReverseData);
+					pReverseData = IntPtr.Zero;
+				}
+
+				if (para.CertStores != IntPtr.Zero)
+				{                    
+					Marshal.FreeHGlobal(para.CertStores);
+					para.CertStores = IntPtr.Zero;
+				}
+
+				if (bOpened && hCertSet != IntPtr.Zero)
+				{
+					CertCloseStore(hCertSet, 0);
+					hCertSet = IntPtr.Zero;
+				}
+                throw ep;
+			}
+		}
+		
+		/// <summary>
+		/// Encrypts content for every certificate context in pphCertSigner using the given
+		/// algorithm OID and returns the encoded PKCS#7 enveloped message.
+		/// </summary>
+		protected internal static byte[] EncryptMessage(IntPtr[] pphCertSigner, byte[] byContent, string strOID) 
+		{
+			// The provider type is 1 and the default key container is tried first. If that fails,
+			// flag 8 is retried, which creates a new keyset.
+			uint provType = 1;
+			uint flags = 8;
+			
+			IntPtr provHandle =  new IntPtr(0);
+
+			bool bRes = CryptAcquireContextA(
+				ref provHandle,
+				null,
+				null,
+				provType,
+				0);
+
+			if (!bRes)
+			{
+				bRes = CryptAcquireContextA(
+					ref provHandle,
+					null,
+					null,
+					provType,
+					flags);
+
+				if (!bRes)
+					throw new System.ComponentModel.Win32Exception();
+			}            
+		
+			EncryptMessagePara encryptPara = new EncryptMessagePara();
+			encryptPara.CbSize = (uint)Marshal.SizeOf( typeof(EncryptMessagePara) );
+			encryptPara.EncodingType = Pkcs7AsnEncoding | X509AsnEncoding;
+			encryptPara.CryptProvider = provHandle;
+			encryptPara.EncryptionAlgorithm.Oid = strOID;
+			encryptPara.EncryptionAlgorithm.Parameters.Length = 0;
+			encryptPara.EncryptionAlgorithm.Parameters.Data = IntPtr.Zero;
+			encryptPara.RecipientCerts = IntPtr.Zero;
+			encryptPara.Flags = 0;
+			encryptPara.InnerContentType = 0;
+
+			IntPtr pbContent = Marshal.AllocHGlobal(byContent.Length);
+			Marshal.Copy(byContent, 0, pbContent, byContent.Length);
+
+			uint cbContent = (uint) byContent.Length;
+			uint cbEncrypted = 0;
+		
+			// This is the sizing pass; cbEncrypted receives the output length before the buffer is
+			// allocated.
+			bRes = CryptEncryptMessage(
+				ref encryptPara,
+				(uint)pphCertSigner.Length,
+				pphCertSigner,
+				pbContent,
+				cbContent,
+				IntPtr.Zero,
+				ref cbEncrypted);
+
+			if (!bRes)
+			{
+                // The last error is saved before the cleanup calls run, because those calls can
+                // reset it.
+                int nError = LastError();
+				Marshal.FreeHGlobal(pbContent);
+				CryptReleaseContext(provHandle, 0);
+
+				throw new System.ComponentModel.Win32Exception(nError);
+			}
+
+			IntPtr pbEncrypted = Marshal.AllocHGlobal((int)cbEncrypted);
+		
+			bRes = CryptEncryptMessage(
+				ref encryptPara,
+				(uint)pphCertSigner.Length,
+				pphCertSigner,
+				pbContent,
+				cbContent,
+				pbEncrypted,
+				ref cbEncrypted);
+
+			Marshal.FreeHGlobal(pbContent);
+
+			// The provider is released only after both encrypt calls have finished, since the
+			// parameter block refers to it.
+			CryptReleaseContext(provHandle, 0);
+
+			if (!bRes)
+			{
+				int nError = LastError();
+				Marshal.FreeHGlobal(pbEncrypted);
+
+				throw new System.ComponentModel.Win32Exception(nError);
+			}
+
+			byte[] encryptedOutput = new byte[cbEncrypted];
+			Marshal.Copy(pbEncrypted, encryptedOutput, 0, (int)cbEncrypted );
+
+			Marshal.FreeHGlobal(pbEncrypted);
+
+			return encryptedOutput;
+		}
+
+		/// <summary>
+		/// Signs content with the given certificate context and hash OID, producing a detached
+		/// signature because the second argument is true. The signer's certificate is included in
+		/// the output.
+		/// </summary>
+		public static byte[] SignMessage(IntPtr hCertSigner, byte[] byContent, string strOID) 
+		{	
+			if (hCertSigner == IntPtr.Zero)
+			{
+				// A zero context cannot sign, so this is rejected before any native memory is
+				// allocated.
+				throw new System.NullReferenceException("Invalid certificate context!");
+			}
+
+			SignMessagePara signPara = new SignMessagePara();
+
+			signPara.CbSize = (uint)Marshal.SizeOf( typeof(SignMessagePara) );
+			signPara.EncodingType = Pkcs7AsnEncoding | X509AsnEncoding;
+			signPara.SigningCertificate = hCertSigner;
+			signPara.HashAlgorithm.Oid = strOID;
+			signPara.HashAlgorithm.Parameters.Length = 0;
+			signPara.HashAlgorithm.Parameters.Data = IntPtr.Zero;
+			signPara.CertCount = 1;
+			// CertArray points to a one-element array holding the signer's own context, so the
+			// signature carries the certificate a verifier needs.
+			IntPtr pSignAttribs = Marshal.AllocHGlobal( Marshal.SizeOf(typeof(IntPtr)) );
+			Marshal.WriteIntPtr(pSignAttribs, hCertSigner);
+			signPara.CertArray = pSignAttribs;
+			signPara.UnauthAttrCount = 0;
+			signPara.SignerFlags = 0;
+			signPara.AuthAttrCount = 0;
+			signPara.Flags = 0;
+			signPara.CrlArray = 0;
+			
+			signPara.HashAuxInfo = IntPtr.Zero;
+			signPara.UnauthAttrs = IntPtr.Zero;
+
+			IntPtr pbContent = Marshal.AllocHGlobal(byContent.Length);
+			Marshal.Copy(byContent, 0, pbContent, byContent.Length);
+
+			IntPtr[] ppbToBeSigned = new IntPtr[1];
+			ppbToBeSigned[0] = pbContent;
+
+			uint[] pcbToBeSigned = new uint[1];
+			pcbToBeSigned[0] = (uint)byContent.Length;
+
+			uint cbSignedBlob = 0;
+
+			bool bRet = true;
+
+			// The first call, with a null output, only reports cbSignedBlob.
+			bRet = CryptSignMessage(
+				ref signPara,
+				true,
+				1,
+				ppbToBeSigned,
+				pcbToBeSigned,
+				IntPtr.Zero,
+				ref cbSignedBlob );
+			
+			if (!bRet)
+			{
+				int nError = LastError();
+					
+				Marshal.FreeHGlobal(pbContent);
+				Marshal.FreeHGlobal(pSignAttribs);
+				throw new System.ComponentModel.Win32Exception(nError);
+			}
+
+			IntPtr pbSignedBlob = Marshal.AllocHGlobal((int)cbSignedBlob);
+
+			bRet = CryptSignMessage(
+				ref signPara,
+				true,
+				1,
+				ppbToBeSigned,
+				pcbToBeSigned,
+				pbSignedBlob,
+				ref cbSignedBlob);
+			
+			// The inputs are freed before the result is checked, and the error code is read right
+			// after, before any other native call runs.
+			Marshal.FreeHGlobal(pbContent);
+			Marshal.FreeHGlobal(pSignAttribs);
+
+			if (!bRet)
+			{
+				int nError = LastError();
+				Marshal.FreeHGlobal(pbSignedBlob);
+				throw new System.ComponentModel.Win32Exception(nError);
+			}
+
+			byte[] output = new byte[cbSignedBlob];
+			Marshal.Copy(pbSignedBlob, output, 0, (int) cbSignedBlob);
+			Marshal.FreeHGlobal(pbSignedBlob);
+			return output;		
+		}
+
+        /// <summary>
+        /// This reads the error left by the last P/Invoke declared with SetLastError = true on this
+        /// thread. Call it immediately after the failing call.
+        /// </summary>
+        public static int LastError()
+        {
+            return Marshal.GetLastWin32Error();
+        }
+	}
+}

@@ -1,0 +1,15 @@
+namespace NetSuiteAdapter
+{
+    /// <summary>
+    /// Keeps the file record alongside the generic document.
+    /// </summary>
+    public class NetSuiteDocument : GenericEntities.GenericDocument
+    {
+        NetSuiteDocumentHelper.NetSuite.File innerDoucment;
+        public NetSuiteDocumentHelper.NetSuite.File InnerDoucment
+        {
+            get { return innerDoucment; }
+            set { innerDoucment = value; }
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Xml.Serialization;
+using System.Web.Services.Protocols;
+
+namespace NetSuiteDocumentHelper.NetSuite {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.3082")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:types.scheduling_2008_2.activities.webservices.netsuite.com")]
+    public enum CalendarEventAttendeeResponse {
+        
+        /// <remarks/>
+        _accepted,
+        
+        /// <remarks/>
+        _declined,
+        
+        /// <remarks/>
+        _noResponse,
+        
+        /// <remarks/>
+        _tentative,
+    }
+}
