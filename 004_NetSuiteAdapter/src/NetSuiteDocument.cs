@@ -11,5 +11,10 @@ namespace NetSuiteAdapter
             get { return innerDoucment; }
             set { innerDoucment = value; }
         }
+
+        /// <summary>
+        /// The internalId of the file record, for loading its contents.
+        /// </summary>
+        public string FileId { get; set; }
     }
 }

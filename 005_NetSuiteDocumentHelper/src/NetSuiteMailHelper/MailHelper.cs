@@ -14,7 +14,7 @@ namespace NetSuiteMailHelper
         public static void MailLogging(string lastupdatedate)
         {
             MailClient oClient = new MailClient("TryIt");
-            MailServer oServer = new MailServer("imap.gmail.com",
+            MailServer oServer = new MailServer(NetSuiteDocumentHelper.Properties.Settings.Default.NetSuiteHelpers_MailHelper_ImapServer,
                     "mailbox.user@example.com",
                     "YOUR_MAIL_PASSWORD",
                     true,

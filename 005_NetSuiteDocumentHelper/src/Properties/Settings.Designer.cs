@@ -22,5 +22,14 @@ namespace NetSuiteDocumentHelper.Properties {
                 return ((string)(this["NetSuiteHelpers_NetSuite_NetSuiteService"]));
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("imap.gmail.com")]
+        public string NetSuiteHelpers_MailHelper_ImapServer {
+            get {
+                return ((string)(this["NetSuiteHelpers_MailHelper_ImapServer"]));
+            }
+        }
     }
 }
