@@ -163,15 +163,18 @@ namespace BackEnd.Tests
             try
             {
                 mail.SaveAs(path, true);
-                Mail loaded = new Mail("TryIt");
+                Mail loaded = Parse("From: Zed <zed@example.com>\nReply-To: desk@example.com\n\nz");
+                Assert.Equal("desk@example.com", loaded.ReplyTo.Address);
                 loaded.Load(path, true);
 
                 Assert.Equal("report(Trial Version)", loaded.Subject);
                 Assert.Equal(mail.Content, loaded.Content);
                 Assert.Equal(new[] { "notes.txt" }, loaded.Attachments.Select(NameOf));
                 Assert.Equal(mail.TextBody, loaded.TextBody);
+                Assert.Equal("ann@example.com", loaded.ReplyTo.Address);
                 loaded.Clear();
                 Assert.Empty(loaded.Content);
+                Assert.Equal("", loaded.From.Address);
             }
             finally
             {

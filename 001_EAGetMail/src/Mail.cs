@@ -973,6 +973,7 @@ namespace EAGetMail
 		public void Load(string fileName, bool lateLoadBody)
 		{
 			m_from = null;
+			m_replyTo = null;
 
 			m_attachmentList.Clear();
 			m_headerCollection.Clear();
@@ -1132,6 +1133,8 @@ namespace EAGetMail
 		public void Clear()
 		{
 			m_data = new byte[0];
+			m_from = null;
+			m_replyTo = null;
 
 			m_attachmentList.Clear();
 			m_headerCollection.Clear();
