@@ -21,7 +21,7 @@ namespace BackEnd.Tests
             return Encoding.UTF8.GetString(data);
         }
 
-        private static string NameOf(Attachment attachment)
+        internal static string NameOf(Attachment attachment)
         {
             string type = attachment.Headers.GetValueOfKey("Content-Type");
             return type.Substring(type.IndexOf("name=\"") + 6).TrimEnd('"');

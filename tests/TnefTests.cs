@@ -97,18 +97,12 @@ namespace BackEnd.Tests
                 .ToArray();
         }
 
-        private static string NameOf(Attachment attachment)
-        {
-            string type = attachment.Headers.GetValueOfKey("Content-Type");
-            return type.Substring(type.IndexOf("name=\"") + 6).TrimEnd('"');
-        }
-
         [Fact]
         public void ParseTnefGivesTheFilesAndTheRtfBodyWhenAsked()
         {
             Attachment[] files = Mail.ParseTNEF(Winmail(), false);
 
-            Assert.Equal(new[] { "agenda for monday.txt", "photo.png" }, files.Select(NameOf));
+            Assert.Equal(new[] { "agenda for monday.txt", "photo.png" }, files.Select(MailTests.NameOf));
             Assert.Equal("first file", Encoding.ASCII.GetString(files[0].Content));
             Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0 }, files[1].Content);
             Assert.StartsWith("image/png", files[1].Headers.GetValueOfKey("Content-Type"));
