@@ -8,7 +8,7 @@ namespace BackEnd.Tests
 {
     /// <summary>
     /// Debian's dovecot on 127.0.0.1:993, started by stubs/imap/start.sh, holding MailHelper's
-    /// mailbox; shared by the tests of the "imap" collection.
+    /// mailbox; shared by the tests of the "services" collection.
     /// </summary>
     public sealed class ImapStandIn : IDisposable
     {
@@ -70,8 +70,11 @@ namespace BackEnd.Tests
         }
     }
 
-    [CollectionDefinition("imap")]
-    public class ImapCollection : ICollectionFixture<ImapStandIn>
+    /// <summary>
+    /// The tests that use the IMAP or the NetSuite stand-in, which each run once for them all.
+    /// </summary>
+    [CollectionDefinition("services")]
+    public class ServicesCollection : ICollectionFixture<ImapStandIn>, ICollectionFixture<NetSuiteStandIn>
     {
     }
 }

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
-    [Collection("imap")]
+    [Collection("services")]
     public class MailClientTests
     {
         private readonly ImapStandIn imap;

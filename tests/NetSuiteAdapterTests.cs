@@ -16,12 +16,9 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
+    [Collection("services")]
     public class NetSuiteAdapterTests
     {
-        public NetSuiteAdapterTests()
-        {
-            NetSuiteHelperTests.NetSuite();
-        }
 
         [Fact]
         public void ContactSourceWritesContactsAndReadsThemBackMapped()
@@ -111,7 +108,7 @@ namespace BackEnd.Tests
         }
     }
 
-    [Collection("imap")]
+    [Collection("services")]
     public class MailLoggingTests
     {
         private readonly ImapStandIn imap;
@@ -120,7 +117,6 @@ namespace BackEnd.Tests
         {
             this.imap = imap;
             imap.Clear();
-            NetSuiteHelperTests.NetSuite();
             DocumentHelper.ClearAll();
         }
 

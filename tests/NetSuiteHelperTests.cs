@@ -9,40 +9,33 @@ using Xunit;
 
 namespace BackEnd.Tests
 {
+    /// <summary>
+    /// The helpers log in once per process and keep that client, so one NetSuite stand-in,
+    /// taking the helpers' passport, serves the whole "services" collection.
+    /// </summary>
+    public sealed class NetSuiteStandIn : IDisposable
+    {
+        private readonly StandIn server = Start("YOUR_PASSWORD");
+
+        public NetSuiteStandIn()
+        {
+            NetSuiteDocumentHelper.Properties.Settings.Default["NetSuiteHelpers_NetSuite_NetSuiteService"] = server.Url("/services/NetSuitePort_2008_2");
+        }
+
+        internal static StandIn Start(string password)
+        {
+            return new StandIn("netsuite.py", "YOUR_ACCOUNT_ID", "integration.user@example.com", password, "3");
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+        }
+    }
+
+    [Collection("services")]
     public class NetSuiteHelperTests
     {
-        private static readonly object gate = new object();
-        private static StandIn shared;
-
-        /// <summary>
-        /// The helpers log in once per process and keep that client, so one NetSuite stand-in,
-        /// taking the helpers' passport, serves the whole test run.
-        /// </summary>
-        internal static StandIn NetSuite()
-        {
-            lock (gate)
-            {
-                if (shared == null)
-                {
-                    shared = StartNetSuite("YOUR_PASSWORD");
-                    AppDomain.CurrentDomain.ProcessExit += (sender, e) => shared.Dispose();
-                }
-                return shared;
-            }
-        }
-
-        private static StandIn StartNetSuite(string password)
-        {
-            StandIn netSuite = new StandIn("netsuite.py", "YOUR_ACCOUNT_ID", "integration.user@example.com", password, "3");
-            NetSuiteDocumentHelper.Properties.Settings.Default["NetSuiteHelpers_NetSuite_NetSuiteService"] = netSuite.Url("/services/NetSuitePort_2008_2");
-            return netSuite;
-        }
-
-        public NetSuiteHelperTests()
-        {
-            NetSuite();
-        }
-
         [Fact]
         public void DocumentHelperUploadsListsLoadsAndClearsFilesOfFolder9()
         {
@@ -122,7 +115,7 @@ namespace BackEnd.Tests
         [Fact]
         public void AHelperWhoseLoginIsRefusedFails()
         {
-            using (StandIn refusing = StartNetSuite("another password"))
+            using (StandIn refusing = NetSuiteStandIn.Start("another password"))
             {
                 AppDomain domain = AppDomain.CreateDomain("refused", null, AppDomain.CurrentDomain.SetupInformation);
                 try
@@ -133,8 +126,6 @@ namespace BackEnd.Tests
                 finally
                 {
                     AppDomain.Unload(domain);
-                    NetSuite();
-                    NetSuiteDocumentHelper.Properties.Settings.Default["NetSuiteHelpers_NetSuite_NetSuiteService"] = shared.Url("/services/NetSuitePort_2008_2");
                 }
             }
         }
