@@ -91,6 +91,8 @@ namespace BackEnd.Tests
             Assert.Equal(new DateTime(2026, 12, 1, 9, 5, 0, DateTimeKind.Utc), mail.ReceivedDate.ToUniversalTime());
             Assert.Equal(MailPriority.High, mail.Priority);
             Assert.Equal("body\r\n", mail.TextBody);
+            Assert.Equal(new DateTime(2026, 12, 3, 16, 0, 0, DateTimeKind.Utc), Parse("Date: Thu, 3 Dec 2026 10:00:00 CST\n\nx").SentDate.ToUniversalTime());
+            Assert.Equal(new DateTime(2026, 12, 3, 15, 0, 0, DateTimeKind.Utc), Parse("Date: Thu, 3 Dec 2026 10:00:00 CDT\n\nx").SentDate.ToUniversalTime());
         }
 
         [Fact]
@@ -128,6 +130,7 @@ namespace BackEnd.Tests
             Mail html = Parse("Subject: h\nMIME-Version: 1.0\nContent-Type: text/html\n\n<html><body><b>bold</b> text</body></html>");
             Assert.Equal("bold text", html.TextBody);
             Assert.Empty(html.Attachments);
+            Assert.Equal("\r\nHello\r\nSecond line", Parse("Subject: h\nContent-Type: text/html\n\n<p>Hello</p><br>Second line").TextBody);
         }
 
         [Fact]

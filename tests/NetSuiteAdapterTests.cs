@@ -138,7 +138,7 @@ namespace BackEnd.Tests
         [Fact]
         public void SyncItemContentsLogsInboxMailToFolder7AndSentMailToFolder8()
         {
-            string inbox = "From: Ann Lee <ann@example.com>\nSubject: hello\nDate: Tue, 1 Dec 2026 14:05:09 +0000\n\nhi there\n";
+            string inbox = "From: \"Helpdesk {EU}\" <help@example.com>\nSubject: hello\nDate: Tue, 1 Dec 2026 14:05:09 +0000\n\nhi there\n";
             string sent = "From: Mailbox User <mailbox.user@example.com>\nSubject: reply\nDate: Wed, 2 Dec 2026 08:00:00 +0000\n\nthanks\n";
             imap.Drop(ImapStandIn.Inbox, inbox, DateTime.UtcNow);
             imap.Drop(ImapStandIn.SentMail, sent, DateTime.UtcNow);
@@ -146,17 +146,22 @@ namespace BackEnd.Tests
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string previous = Environment.CurrentDirectory;
+            StringWriter output = new StringWriter();
+            TextWriter console = Console.Out;
             try
             {
                 Environment.CurrentDirectory = folder;
+                Console.SetOut(output);
                 new NetSuiteMailSyncDataSource().SyncItemContents("ALL");
             }
             finally
             {
                 Environment.CurrentDirectory = previous;
+                Console.SetOut(console);
             }
 
-            string inboxName = "Ann Lee " + new DateTime(2026, 12, 1, 14, 5, 9, DateTimeKind.Utc).ToLocalTime().ToString("dd-MM-yyyy hh-mm-ss") + ".eml";
+            Assert.Equal("", output.ToString());
+            string inboxName = "Helpdesk {EU} " + new DateTime(2026, 12, 1, 14, 5, 9, DateTimeKind.Utc).ToLocalTime().ToString("dd-MM-yyyy hh-mm-ss") + ".eml";
             string sentName = "Mailbox User " + new DateTime(2026, 12, 2, 8, 0, 0, DateTimeKind.Utc).ToLocalTime().ToString("dd-MM-yyyy hh-mm-ss") + ".eml";
             File[] files = AllFiles();
             Assert.Equal(new[] { inboxName + "|7", sentName + "|8" }, files.Select(f => f.name + "|" + f.folder.internalId));

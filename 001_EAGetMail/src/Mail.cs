@@ -500,11 +500,11 @@ namespace EAGetMail
 				}
 				else if (ByteCursor.CompareIgnoreCase(or, "CDT", "CDT".Length) == 0)
 				{
-					@as = @as.AddHours(-5);
+					@as = @as.AddHours(5);
 				}
 				else if (ByteCursor.CompareIgnoreCase(or, "CST", "CST".Length) == 0)
 				{
-					@as = @as.AddHours(-6);
+					@as = @as.AddHours(6);
 				}
 				else
 				{
@@ -1410,11 +1410,11 @@ namespace EAGetMail
 
 			v = @do.Replace(v, "");
 
-			@do = new Regex("<[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-			v = @do.Replace(v, "");
-
 			@do = new Regex("</tr>|<br>|<hr>|<p>|</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 			v = @do.Replace(v, "\r\n");
+
+			@do = new Regex("<[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+			v = @do.Replace(v, "");
 
 			v = v.Replace("&nbsp;", "");
 

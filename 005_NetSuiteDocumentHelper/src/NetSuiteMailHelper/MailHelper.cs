@@ -55,11 +55,11 @@ namespace NetSuiteMailHelper
                     savepath = System.IO.Path.Combine(Environment.CurrentDirectory, ToFileName(oMail.From.Name.ToString() + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml"));
                     // Each mail is written to disk in the current directory first; the bytes are
                     // read back from that file for the upload.
-                    oMail.SaveAs(string.Format(savepath), true);
-                    byte[] inputByte = System.IO.File.ReadAllBytes(string.Format(savepath));
+                    oMail.SaveAs(savepath, true);
+                    byte[] inputByte = System.IO.File.ReadAllBytes(savepath);
                     // Inbound mail goes to folder 7. The uploaded name is not passed through
                     // ToFileName, so it can differ from the saved file name.
-                    UploadDoument(inputByte, string.Format(oMail.From.Name.ToString() + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml"),
+                    UploadDoument(inputByte, oMail.From.Name.ToString() + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml",
                         "7");
                 }
                 Imap4Folder folderMain = Array.Find(folders,
@@ -76,9 +76,9 @@ namespace NetSuiteMailHelper
                     MailInfo info = outboundinfos[i];
                     Mail oMail = oClient.GetMail(info);
                     savepath = System.IO.Path.Combine(Environment.CurrentDirectory, ToFileName(oMail.From.Name.ToString() + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml"));
-                    oMail.SaveAs(string.Format(savepath), true);
-                    byte[] inputByte = System.IO.File.ReadAllBytes(string.Format(savepath));
-                    UploadDoument(inputByte, string.Format(oMail.From.Name.ToString() + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml"),
+                    oMail.SaveAs(savepath, true);
+                    byte[] inputByte = System.IO.File.ReadAllBytes(savepath);
+                    UploadDoument(inputByte, oMail.From.Name.ToString() + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml",
                         "8");
                 }
                 oClient.Quit();
