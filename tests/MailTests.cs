@@ -151,6 +151,10 @@ namespace BackEnd.Tests
             Assert.Equal("cat", Text(attachment.Content));
             Assert.StartsWith("see the file", mail.TextBody);
             Assert.Equal("1.0", mail.Headers.GetValueOfKey("MIME-Version"));
+
+            attachment = Parse("Subject: uu\n\nsee the file\nbegin 644 café.txt\n#8V%T\n`\nend\n").Attachments.Single();
+            Assert.Equal("café.txt", Text(Encoding.GetEncoding("iso-8859-1").GetBytes(NameOf(attachment))));
+            Assert.Equal("cat", Text(attachment.Content));
         }
 
         [Fact]

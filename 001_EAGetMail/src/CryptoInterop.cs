@@ -435,14 +435,13 @@ namespace EAGetMail
 						}
 					}
 
-					// The buffer is sized from the character count while the header bytes come
-					// from Encoding.Default. The two match only while every header character
-					// encodes to a single byte.
+					// The header bytes are written one byte per character, as the headers were
+					// read, so the character count is their length in the buffer.
 					byte[] buff = new byte[sbAdd.Length + decryptedLength];
 
 					if (sbAdd.Length > 0)
 					{
-						reversedbytes = Encoding.Default.GetBytes(sbAdd.ToString());
+						reversedbytes = ByteCursor.Latin1.GetBytes(sbAdd.ToString());
 						Buffer.BlockCopy(reversedbytes, 0, buff, 0, reversedbytes.Length);
 					}
 
@@ -696,13 +695,12 @@ namespace EAGetMail
 					}
 				}
 
-				// The same single-byte encoding assumption as in VerifySignature applies to this
-				// combined buffer.
+				// As in VerifySignature, the header bytes are written one byte per character.
 				byte[] buff = new byte[sbAdd.Length + dwDecryptedLength];
 
 				if (sbAdd.Length > 0)
 				{
-					byHeaderData = Encoding.Default.GetBytes(sbAdd.ToString());
+					byHeaderData = ByteCursor.Latin1.GetBytes(sbAdd.ToString());
 					Buffer.BlockCopy(byHeaderData, 0, buff, 0, byHeaderData.Length);
 				}
 
@@ -840,6 +838,7 @@ namespace EAGetMail
 				pbEncrypted,
 				ref cbEncrypted);
 
+			int nEncryptError = LastError();
 			Marshal.FreeHGlobal(pbContent);
 
 			// The provider is released only after both encrypt calls have finished, since the
@@ -848,10 +847,9 @@ namespace EAGetMail
 
 			if (!bRes)
 			{
-				int nError = LastError();
 				Marshal.FreeHGlobal(pbEncrypted);
 
-				throw new System.ComponentModel.Win32Exception(nError);
+				throw new System.ComponentModel.Win32Exception(nEncryptError);
 			}
 
 			byte[] encryptedOutput = new byte[cbEncrypted];

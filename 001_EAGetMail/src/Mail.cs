@@ -199,7 +199,7 @@ namespace EAGetMail
 				}
 
 				dt = @if.IndexOfAny(" \t\n");
-				if (dt != null && dt.Current != 'n')
+				if (dt != null && dt.Current != '\n')
 				{
 					@if = dt.Copy();
 				}
@@ -319,7 +319,7 @@ namespace EAGetMail
 
 				Attachment xt = @is[xs] as Attachment;
 
-				xr = Encoding.Default.GetBytes(xt.Headers.ToString());
+				xr = ByteCursor.Latin1.GetBytes(xt.Headers.ToString());
 				Buffer.BlockCopy(xr, 0, xp, xq, xr.Length);
 				xq += xr.Length;
 
