@@ -4,15 +4,18 @@
 Usage: python3 netsuite.py PORT ACCOUNT EMAIL PASSWORD ROLE
 Serves SOAP 1.1 on 127.0.0.1:PORT (0 takes a free port) at any path and prints "listening on PORT"
 once ready. login takes only the passport given on the command line and sets a session cookie;
-the other operations need that session. Records are kept in memory with an internalId each; a
-search gives the stored records of its kind; a stored file gets its mediaTypeName from its name's
-extension. A refused login or an unknown session gives a SOAP fault, an unknown id an
+the other operations need that session. Records are kept in memory with an internalId each and
+the time they were added; a search gives the stored records of its kind, those added on or after
+the time of its basic modified or lastModifiedDate criterion (operator onOrAfter) where it has one;
+a stored file gets its mediaTypeName from its name's extension. A refused login or an unknown
+session gives a SOAP fault; an unknown id, or a file whose name its folder already holds, an
 unsuccessful status.
 """
 import itertools
 import secrets
 import sys
 import xml.etree.ElementTree as ET
+from datetime import datetime, timezone
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from xml.sax.saxutils import escape
 
@@ -31,7 +34,7 @@ for prefix, namespace in (("soapenv", SOAP), ("xsi", XSI), ("platformCore", CORE
     ET.register_namespace(prefix, namespace)
 
 sessions = set()
-records = {}  # internalId: (record type, child elements)
+records = {}  # internalId: (record type, child elements, time added)
 ids = itertools.count(1)
 
 
@@ -43,16 +46,36 @@ def child(element, name):
     return next((c for c in element if local(c.tag) == name), None)
 
 
-def status(ok, message=""):
+def status(ok, message="", code="INVALID_KEY_OR_REF"):
     if ok:
         return '<platformCore:status isSuccess="true"/>'
     return ('<platformCore:status isSuccess="false"><platformCore:statusDetail type="ERROR">'
-            '<platformCore:code>INVALID_KEY_OR_REF</platformCore:code><platformCore:message>%s'
-            '</platformCore:message></platformCore:statusDetail></platformCore:status>' % escape(message))
+            '<platformCore:code>%s</platformCore:code><platformCore:message>%s'
+            '</platformCore:message></platformCore:statusDetail></platformCore:status>' % (code, escape(message)))
+
+
+def text(element, name):
+    return getattr(child(element, name), "text", None)
+
+
+def folder_id(children):
+    folder = child(children, "folder")
+    return folder.get("internalId") if folder is not None else None
+
+
+def modified_since(search_record):
+    """The time of the search's basic date criterion, or None when it has none."""
+    basic = child(search_record, "basic")
+    for field in basic if basic is not None else []:
+        if local(field.tag) in ("modified", "lastModifiedDate"):
+            if field.get("operator") != "onOrAfter":
+                raise Fault("Unsupported operator %s" % field.get("operator"))
+            return datetime.fromisoformat(text(field, "searchValue")).astimezone()
+    return None
 
 
 def record_xml(tag, internal_id):
-    kind, children = records[internal_id]
+    kind, children, _ = records[internal_id]
     return '<%s xsi:type="r:%s" xmlns:r="%s" internalId="%s">%s</%s>' % (
         tag, kind, KINDS[kind][0], internal_id,
         "".join(ET.tostring(c, encoding="unicode") for c in children), tag)
@@ -109,17 +132,24 @@ class Handler(BaseHTTPRequestHandler):
         children = [c for c in record if local(c.tag) != "mediaTypeName"]
         if kind == "File":
             file_name = getattr(child(record, "name"), "text", None) or ""
+            if any(k == kind and text(c, "name") == file_name and folder_id(c) == folder_id(record)
+                   for k, c, _ in records.values()):
+                return '<writeResponse>%s</writeResponse>' % status(
+                    False, "A file named %s is already in this folder." % file_name, "FILE_ALREADY_EXISTS")
             extension = file_name.rsplit(".", 1)[-1].lower() if "." in file_name else ""
             media = ET.Element("{%s}mediaTypeName" % KINDS[kind][0])
             media.text = MEDIA_TYPES.get(extension, "Other Binary File")
             children.insert(1, media)
         internal_id = str(next(ids))
-        records[internal_id] = (kind, children)
+        records[internal_id] = (kind, children, datetime.now(timezone.utc))
         return '<writeResponse>%s%s</writeResponse>' % (status(True), base_ref(internal_id, kind))
 
     def op_search(self, operation):
-        search = local(child(operation, "searchRecord").get("{%s}type" % XSI))
-        found = [i for i, (kind, _) in records.items() if KINDS[kind][1] == search]
+        search_record = child(operation, "searchRecord")
+        search = local(search_record.get("{%s}type" % XSI))
+        since = modified_since(search_record)
+        found = [i for i, (kind, _, added) in records.items()
+                 if KINDS[kind][1] == search and (since is None or added >= since)]
         return ('<platformCore:searchResult>%s<platformCore:totalRecords>%d</platformCore:totalRecords>'
                 '<platformCore:recordList>%s</platformCore:recordList></platformCore:searchResult>'
                 % (status(True), len(found), "".join(record_xml("platformCore:record", i) for i in found)))
@@ -134,7 +164,7 @@ class Handler(BaseHTTPRequestHandler):
         internal_id = child(operation, "baseRef").get("internalId")
         if internal_id not in records:
             return '<writeResponse>%s</writeResponse>' % status(False, "No record with internalId %s" % internal_id)
-        kind, _ = records.pop(internal_id)
+        kind, _, _ = records.pop(internal_id)
         return '<writeResponse>%s%s</writeResponse>' % (status(True), base_ref(internal_id, kind))
 
     def reply(self, code, body, cookie=None):

@@ -52,6 +52,12 @@ namespace BackEnd.Tests
             Assert.Null(DocumentHelper.GetDocumentExtension(documents[1]));
             Assert.Equal(bytes, DocumentHelper.LoadDocumentConents(documents[0].internalId));
 
+            DateTime since = DateTime.Now;
+            DocumentHelper.UploadDoument("later", "txt", new byte[] { 3 });
+            Assert.Equal("later.txt", DocumentHelper.GetAllDocuments(since).Single().name);
+            InvalidOperationException refused = Assert.Throws<InvalidOperationException>(() => DocumentHelper.UploadDoument("report", "pdf", bytes));
+            Assert.Contains("report.pdf", refused.Message);
+
             DocumentHelper.ClearAll();
             Assert.Empty(DocumentHelper.GetAllDocuments(null));
             DocumentHelper.CreateDocument(new File() { name = "again.txt", folder = new RecordRef() { internalId = "9" }, content = new byte[0] });
@@ -71,6 +77,9 @@ namespace BackEnd.Tests
             Assert.Equal("hall", stored.location);
             Assert.Equal(start, stored.startDate.ToUniversalTime());
             Assert.Equal(start.AddHours(1), stored.endDate.ToUniversalTime());
+            DateTime since = DateTime.Now;
+            CalendarHelper.CreateEvent(new CalendarEvent() { title = "retro" });
+            Assert.Equal("retro", CalendarHelper.GetAllEvents(since).Single().title);
 
             CalendarHelper.ClearAll();
             Assert.Empty(CalendarHelper.GetAllEvents(null));
@@ -87,6 +96,9 @@ namespace BackEnd.Tests
             Assert.Equal("ann@example.com", stored.email);
             Assert.Equal("555-0100", stored.phone);
             Assert.Equal("1 Main St", stored.defaultAddress);
+            DateTime since = DateTime.Now;
+            ContactsHelper.CreateContact(new Contact() { entityId = "Bob" });
+            Assert.Equal("Bob", ContactsHelper.GetAllContacts(since).Single().entityId);
 
             ContactsHelper.ClearAll();
             Assert.Empty(ContactsHelper.GetAllContacts(null));

@@ -7,8 +7,8 @@ namespace NetSuiteDocumentHelper
     public class DocumentHelper
     {
         /// <summary>
-        /// Shared by every caller in the process; once set it is reused and never rebuilt, even if
-        /// the login failed or the session later ends.
+        /// Shared by every caller in the process; once set after a successful login it is reused
+        /// and never rebuilt, even if the session later ends.
         /// </summary>
         private static NetSuiteService service;
 
@@ -35,9 +35,10 @@ namespace NetSuiteDocumentHelper
                     role.internalId = "3";
                     passport.role = role;
                     passport.password = "YOUR_PASSWORD";
-                    // The login status is not checked, so a failed login still caches this client
-                    // and later calls fail on the server side.
+                    // A failed login throws before this client is cached, so the next call logs in
+                    // again.
                     Status loginResponse = newService.login(passport).status;
+                    CheckStatus(loginResponse);
                     service = newService;
                     return newService;
                 }
@@ -47,15 +48,31 @@ namespace NetSuiteDocumentHelper
         public static void CreateDocument(File document)
         {
             WriteResponse webResponse = Service.add(document);
+            CheckStatus(webResponse.status);
         }
 
         /// <summary>
-        /// The startDate argument is not used; the search has no criteria and returns the first
-        /// page of all files.
+        /// Throws the server's message when a status tells of a failure.
+        /// </summary>
+        internal static void CheckStatus(Status status)
+        {
+            if (!status.isSuccess)
+            {
+                throw new InvalidOperationException(status.statusDetail[0].message);
+            }
+        }
+
+        /// <summary>
+        /// The files modified on or after startDate, or all files without it; the search returns
+        /// the first page only.
         /// </summary>
         public static IEnumerable<File> GetAllDocuments(DateTime? startDate)
         {
             FileSearch fileSearch = new FileSearch();
+            if (startDate.HasValue)
+            {
+                fileSearch.basic = new FileSearchBasic() { modified = new SearchDateField() { @operator = SearchDateFieldOperator.onOrAfter, searchValue = startDate.Value } };
+            }
             SearchResult searchResponse = Service.search(fileSearch);
             Record[] searchResult = searchResponse.recordList;
             List<File> documentList = new List<File>();
@@ -82,6 +99,7 @@ namespace NetSuiteDocumentHelper
             fileref.typeSpecified = true;
             fileref.internalId = internalid;
             ReadResponse readResponse = Service.get(fileref);
+            CheckStatus(readResponse.status);
             File file = (File)readResponse.record;
             return file.content;
         }
@@ -124,6 +142,7 @@ namespace NetSuiteDocumentHelper
             newFile.isOnline = true;
             newFile.isInactive = false;
             WriteResponse webResponse = Service.add(newFile);
+            CheckStatus(webResponse.status);
         }
 
         /// <summary>
@@ -146,6 +165,7 @@ namespace NetSuiteDocumentHelper
                     // Uses the field, not the property, and relies on the Service call above
                     // having already logged in.
                     WriteResponse deleteResponse = service.delete(fileref);
+                    CheckStatus(deleteResponse.status);
                 }
             }
         }

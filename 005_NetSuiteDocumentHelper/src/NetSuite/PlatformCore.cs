@@ -67,6 +67,7 @@ namespace NetSuiteDocumentHelper.NetSuite
     public class Status
     {
         private bool isSuccessField;
+        private StatusDetail[] statusDetailField;
 
         [XmlAttribute]
         public bool isSuccess
@@ -78,6 +79,37 @@ namespace NetSuiteDocumentHelper.NetSuite
             set
             {
                 this.isSuccessField = value;
+            }
+        }
+
+        [XmlElement("statusDetail")]
+        public StatusDetail[] statusDetail
+        {
+            get
+            {
+                return this.statusDetailField;
+            }
+            set
+            {
+                this.statusDetailField = value;
+            }
+        }
+    }
+
+    [GeneratedCode("System.Xml", "2.0.50727.3082"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:core_2008_2.platform.webservices.netsuite.com")]
+    public class StatusDetail
+    {
+        private string messageField;
+
+        public string message
+        {
+            get
+            {
+                return this.messageField;
+            }
+            set
+            {
+                this.messageField = value;
             }
         }
     }

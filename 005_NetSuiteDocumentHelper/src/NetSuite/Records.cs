@@ -330,10 +330,36 @@ namespace NetSuiteDocumentHelper.NetSuite
     [GeneratedCode("System.Xml", "2.0.50727.3082"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:relationships_2008_2.lists.webservices.netsuite.com")]
     public class ContactSearch : SearchRecord
     {
+        private ContactSearchBasic basicField;
+
+        public ContactSearchBasic basic
+        {
+            get
+            {
+                return this.basicField;
+            }
+            set
+            {
+                this.basicField = value;
+            }
+        }
     }
 
     [GeneratedCode("System.Xml", "2.0.50727.3082"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:scheduling_2008_2.activities.webservices.netsuite.com")]
     public class CalendarEventSearch : SearchRecord
     {
+        private CalendarEventSearchBasic basicField;
+
+        public CalendarEventSearchBasic basic
+        {
+            get
+            {
+                return this.basicField;
+            }
+            set
+            {
+                this.basicField = value;
+            }
+        }
     }
 }

@@ -6,10 +6,24 @@ using System.Xml.Serialization;
 
 namespace NetSuiteDocumentHelper.NetSuite
 {
-    // Types that the generated files name; no operation of NetSuiteService sends them.
+    // Types that the generated files name; search sends only the date criteria of the file,
+    // contact and calendar event searches.
     [GeneratedCode("System.Xml", "2.0.50727.3082"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:common_2008_2.platform.webservices.netsuite.com")]
     public class FileSearchBasic : SearchRecord
     {
+        private SearchDateField modifiedField;
+
+        public SearchDateField modified
+        {
+            get
+            {
+                return this.modifiedField;
+            }
+            set
+            {
+                this.modifiedField = value;
+            }
+        }
     }
 
     [GeneratedCode("System.Xml", "2.0.50727.3082"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:common_2008_2.platform.webservices.netsuite.com")]
@@ -20,11 +34,37 @@ namespace NetSuiteDocumentHelper.NetSuite
     [GeneratedCode("System.Xml", "2.0.50727.3082"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:common_2008_2.platform.webservices.netsuite.com")]
     public class ContactSearchBasic : SearchRecord
     {
+        private SearchDateField lastModifiedDateField;
+
+        public SearchDateField lastModifiedDate
+        {
+            get
+            {
+                return this.lastModifiedDateField;
+            }
+            set
+            {
+                this.lastModifiedDateField = value;
+            }
+        }
     }
 
     [GeneratedCode("System.Xml", "2.0.50727.3082"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:common_2008_2.platform.webservices.netsuite.com")]
     public class CalendarEventSearchBasic : SearchRecord
     {
+        private SearchDateField lastModifiedDateField;
+
+        public SearchDateField lastModifiedDate
+        {
+            get
+            {
+                return this.lastModifiedDateField;
+            }
+            set
+            {
+                this.lastModifiedDateField = value;
+            }
+        }
     }
 
     [GeneratedCode("System.Xml", "2.0.50727.3082"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:common_2008_2.platform.webservices.netsuite.com")]
@@ -160,6 +200,33 @@ namespace NetSuiteDocumentHelper.NetSuite
     [GeneratedCode("System.Xml", "2.0.50727.3082"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:core_2008_2.platform.webservices.netsuite.com")]
     public class SearchDateField
     {
+        private SearchDateFieldOperator operatorField;
+        private DateTime searchValueField;
+
+        [XmlAttribute]
+        public SearchDateFieldOperator @operator
+        {
+            get
+            {
+                return this.operatorField;
+            }
+            set
+            {
+                this.operatorField = value;
+            }
+        }
+
+        public DateTime searchValue
+        {
+            get
+            {
+                return this.searchValueField;
+            }
+            set
+            {
+                this.searchValueField = value;
+            }
+        }
     }
 
     [GeneratedCode("System.Xml", "2.0.50727.3082"), Serializable, DebuggerStepThrough, DesignerCategory("code"), XmlType(Namespace="urn:core_2008_2.platform.webservices.netsuite.com")]

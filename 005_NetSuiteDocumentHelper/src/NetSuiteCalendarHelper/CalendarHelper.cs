@@ -9,7 +9,8 @@ namespace NetSuiteCalendarHelper
         private static NetSuiteService service;
 
         /// <summary>
-        /// Lazily logs in once and keeps this client for all later calendar calls in the process.
+        /// Lazily logs in and, once the login succeeds, keeps this client for all later calendar
+        /// calls in the process.
         /// </summary>
         private static NetSuiteService Service
         {
@@ -32,8 +33,9 @@ namespace NetSuiteCalendarHelper
                     role.internalId = "3";
                     passport.role = role;
                     passport.password = "YOUR_PASSWORD";
-                    // The login status is not checked before the client is cached.
+                    // A failed login throws before the client is cached.
                     Status loginResponse = newService.login(passport).status;
+                    NetSuiteDocumentHelper.DocumentHelper.CheckStatus(loginResponse);
                     service = newService;
                     return newService;
                 }
@@ -43,15 +45,20 @@ namespace NetSuiteCalendarHelper
         public static void CreateEvent(CalendarEvent calendarEvent)
         {
             WriteResponse webResponse = Service.add(calendarEvent);
+            NetSuiteDocumentHelper.DocumentHelper.CheckStatus(webResponse.status);
         }
 
         /// <summary>
-        /// startDate is ignored; the search has no criteria, so all events on the first result page
-        /// come back.
+        /// The events modified on or after startDate, or all events without it, from the first
+        /// result page.
         /// </summary>
         public static IEnumerable<CalendarEvent> GetAllEvents(DateTime? startDate)
         {
             CalendarEventSearch calendarSearch = new CalendarEventSearch();
+            if (startDate.HasValue)
+            {
+                calendarSearch.basic = new CalendarEventSearchBasic() { lastModifiedDate = new SearchDateField() { @operator = SearchDateFieldOperator.onOrAfter, searchValue = startDate.Value } };
+            }
             SearchResult searchResponse = Service.search(calendarSearch);
             Record[] searchResult = searchResponse.recordList;
             List<CalendarEvent> calendarList = new List<CalendarEvent>();
@@ -87,6 +94,7 @@ namespace NetSuiteCalendarHelper
                     // The field is set here because the Service property was read for the search
                     // above.
                     WriteResponse deleteResponse = service.delete(fileref);
+                    NetSuiteDocumentHelper.DocumentHelper.CheckStatus(deleteResponse.status);
                 }
             }
         }

@@ -32,8 +32,9 @@ namespace NetSuiteContactHelper
                     role.internalId = "3";
                     passport.role = role;
                     passport.password = "YOUR_PASSWORD";
-                    // The status is ignored, so a failed login is cached and reused.
+                    // A failed login throws before the client is cached, so it is not reused.
                     Status loginResponse = newService.login(passport).status;
+                    NetSuiteDocumentHelper.DocumentHelper.CheckStatus(loginResponse);
                     service = newService;
                     return newService;
                 }
@@ -43,14 +44,20 @@ namespace NetSuiteContactHelper
         public static void CreateContact(Contact contact)
         {
             WriteResponse webResponse = Service.add(contact);
+            NetSuiteDocumentHelper.DocumentHelper.CheckStatus(webResponse.status);
         }
 
         /// <summary>
-        /// startDate is ignored; every contact returned by the first search page is listed.
+        /// The contacts modified on or after startDate, or all contacts without it, from the first
+        /// search page.
         /// </summary>
         public static IEnumerable<Contact> GetAllContacts(DateTime? startDate)
         {
             ContactSearch contactSearch = new ContactSearch();
+            if (startDate.HasValue)
+            {
+                contactSearch.basic = new ContactSearchBasic() { lastModifiedDate = new SearchDateField() { @operator = SearchDateFieldOperator.onOrAfter, searchValue = startDate.Value } };
+            }
 
             SearchResult searchResponse = Service.search(contactSearch);
             Record[] searchResult = searchResponse.recordList;
@@ -88,6 +95,7 @@ namespace NetSuiteContactHelper
                     fileref.externalId = contact.externalId;
                     // The field is already set because Service was read for the search above.
                     WriteResponse deleteResponse = service.delete(fileref);
+                    NetSuiteDocumentHelper.DocumentHelper.CheckStatus(deleteResponse.status);
                 }
             }
         }
