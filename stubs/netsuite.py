@@ -119,7 +119,7 @@ class Handler(BaseHTTPRequestHandler):
     def login(self, operation):
         passport = child(operation, "passport")
         role = child(passport, "role")
-        given = [getattr(child(passport, f), "text", None) for f in ("account", "email", "password")]
+        given = [text(passport, f) for f in ("account", "email", "password")]
         if given + [role.get("internalId") if role is not None else None] != self.server.passport:
             raise Fault("Invalid login attempt.")
         session = secrets.token_hex(16)
@@ -131,8 +131,9 @@ class Handler(BaseHTTPRequestHandler):
         kind = local(record.get("{%s}type" % XSI))
         children = [c for c in record if local(c.tag) != "mediaTypeName"]
         if kind == "File":
-            file_name = getattr(child(record, "name"), "text", None) or ""
-            if any(k == kind and text(c, "name") == file_name and folder_id(c) == folder_id(record)
+            file_name = text(record, "name") or ""
+            folder = folder_id(record)
+            if any(k == kind and text(c, "name") == file_name and folder_id(c) == folder
                    for k, c, _ in records.values()):
                 return '<writeResponse>%s</writeResponse>' % status(
                     False, "A file named %s is already in this folder." % file_name, "FILE_ALREADY_EXISTS")
