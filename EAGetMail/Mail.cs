@@ -139,205 +139,205 @@ namespace EAGetMail
 		/// <summary>
 		/// Converts a uuencoded message into a MIME multipart message
 		/// </summary>
-		private bool ConvertUuencodeToMime(Exception c, bool v)
+		private bool ConvertUuencodeToMime()
 		{
-			ByteCursor @as = (ByteCursor)m_data;
-			ByteCursor by = @as.FindHeaderEnd();
+			ByteCursor message = (ByteCursor)m_data;
+			ByteCursor headerEnd = message.FindHeaderEnd();
 
-			if (by == null)
+			if (headerEnd == null)
 			{
 				return false;
 			}
 
-			ByteCursor @do = @as.FindBodyStart();
+			ByteCursor bodyStart = message.FindBodyStart();
 
-			if (@do == null)
+			if (bodyStart == null)
 			{
 				return false;
 			}
 
-			ByteCursor dt = ByteCursor.Find(@as, "\r\nbegin");
+			ByteCursor cursor = ByteCursor.Find(message, "\r\nbegin");
 
-			if (dt == null)
+			if (cursor == null)
 			{
 				return false;
 			}
 
-			ByteCursor @if = dt.Copy();
+			ByteCursor begin = cursor.Copy();
 
-			if (dt.Index + 2 == @do.Index)
+			if (cursor.Index + 2 == bodyStart.Index)
 			{
-				dt = ByteCursor.Advance(dt, 2);
+				cursor = ByteCursor.Advance(cursor, 2);
 			}
 
-			if (dt.Index < @do.Index)
+			if (cursor.Index < bodyStart.Index)
 			{
 				return false;
 			}
 
-			ByteCursor @in = dt.Copy();
+			ByteCursor firstBegin = cursor.Copy();
 
-			ArrayList @is = new ArrayList();
+			ArrayList attachments = new ArrayList();
 
-			ByteCursor on = null;
+			ByteCursor end = null;
 
-			Attachment or;
+			Attachment attachment;
 
-			string xg;
+			string fileName;
 
-			while ((on = ByteCursor.Find(@if, "\r\nend")) != null)
+			while ((end = ByteCursor.Find(begin, "\r\nend")) != null)
 			{
-				on = ByteCursor.Advance(on, "\r\n".Length);
-				@if = ByteCursor.Advance(@if, "\r\nbegin".Length);
+				end = ByteCursor.Advance(end, "\r\n".Length);
+				begin = ByteCursor.Advance(begin, "\r\nbegin".Length);
 
-				or = new Attachment();
+				attachment = new Attachment();
 
-				for (; @if.Current == ' ';
-				        @if = ByteCursor.Next(@if))
+				for (; begin.Current == ' ';
+				        begin = ByteCursor.Next(begin))
 				{
 					;
 				}
 
-				dt = @if.IndexOfAny(" \t\n");
-				if (dt != null && dt.Current != '\n')
+				cursor = begin.IndexOfAny(" \t\n");
+				if (cursor != null && cursor.Current != '\n')
 				{
-					@if = dt.Copy();
+					begin = cursor.Copy();
 				}
 
-				dt = @if.IndexOf('\n');
+				cursor = begin.IndexOf('\n');
 
-				if (dt == null)
+				if (cursor == null)
 				{
 					return false;
 				}
 
-				xg = @if.ToString(ByteCursor.Distance(dt, @if)).Trim(" \r\n\t".ToCharArray());
+				fileName = begin.ToString(ByteCursor.Distance(cursor, begin)).Trim(" \r\n\t".ToCharArray());
 
-				dt = ByteCursor.Next(dt);
-				@if = dt.Copy();
+				cursor = ByteCursor.Next(cursor);
+				begin = cursor.Copy();
 
-				or.m_startIndex = @if.Index;
-				or.m_len = ByteCursor.Distance(on, @if);
+				attachment.m_startIndex = begin.Index;
+				attachment.m_len = ByteCursor.Distance(end, begin);
 
-				or.Headers.Add(string.Format("Content-Type: {0};\r\n\tname=\"{1}\"", MailUtil.GetContentType(xg), xg));
-				or.Headers.Add("Content-Transfer-Encoding: uuencode");
-				or.Headers.Add(string.Format("Content-Disposition: attachment;\r\n\tfilename=\"{0}\"", xg));
+				attachment.Headers.Add(string.Format("Content-Type: {0};\r\n\tname=\"{1}\"", MailUtil.GetContentType(fileName), fileName));
+				attachment.Headers.Add("Content-Transfer-Encoding: uuencode");
+				attachment.Headers.Add(string.Format("Content-Disposition: attachment;\r\n\tfilename=\"{0}\"", fileName));
 
-				@is.Add(or);
+				attachments.Add(attachment);
 
-				if (@if.Index > on.Index)
+				if (begin.Index > end.Index)
 				{
 					break;
 				}
 
-				@if = ByteCursor.Find(on, "\r\nbegin ");
+				begin = ByteCursor.Find(end, "\r\nbegin ");
 
-				if (@if == null)
+				if (begin == null)
 				{
 					break;
 				}
 			}
 
-			int xh = @is.Count;
+			int count = attachments.Count;
 
-			if (xh == 0)
+			if (count == 0)
 			{
 				return false;
 			}
 
-			int xi = 0;
+			int length = 0;
 
-			string xj = "----=_NextMime_000_0009_02C3EE24.C3AC90B0";
+			string boundary = "----=_NextMime_000_0009_02C3EE24.C3AC90B0";
 
-			xi += by.Index;
+			length += headerEnd.Index;
 
-			string xk = string.Format("MIME-Version: 1.0\r\nX-UUConvertor: EAGetMail UU-MIME Convertor\r\nContent-Type: multipart/mixed;\r\n\tboundary=\"{0}\"\r\n\r\n", xj);
+			string mimeHeaders = string.Format("MIME-Version: 1.0\r\nX-UUConvertor: EAGetMail UU-MIME Convertor\r\nContent-Type: multipart/mixed;\r\n\tboundary=\"{0}\"\r\n\r\n", boundary);
 
-			xi += xk.Length;
+			length += mimeHeaders.Length;
 
-			string xl = "This is a multi-part message in MIME format.\r\n";
+			string preamble = "This is a multi-part message in MIME format.\r\n";
 
-			xi += xl.Length;
+			length += preamble.Length;
 
-			string xm = string.Format("\r\n--{0}\r\nContent-Type: text/plain\r\n\r\n", xj);
+			string textPartHeaders = string.Format("\r\n--{0}\r\nContent-Type: text/plain\r\n\r\n", boundary);
 
-			xi += xm.Length;
+			length += textPartHeaders.Length;
 
-			xi += ByteCursor.Distance(@in, @do);
+			length += ByteCursor.Distance(firstBegin, bodyStart);
 
-			int xn;
+			int i;
 
-			Attachment xo;
+			Attachment item;
 
-			for (xn = 0; xn < xh; xn++)
+			for (i = 0; i < count; i++)
 			{
-				xi += "\r\n--".Length;
-				xi += xj.Length;
-				xi += "\r\n".Length;
+				length += "\r\n--".Length;
+				length += boundary.Length;
+				length += "\r\n".Length;
 
-				xo = @is[xn] as Attachment;
+				item = attachments[i] as Attachment;
 
-				xi += xo.Headers.ToString().Length;
-				xi += "\r\n".Length;
-				xi += xo.m_len;
+				length += item.Headers.ToString().Length;
+				length += "\r\n".Length;
+				length += item.m_len;
 			}
 
-			xi += "\r\n--".Length;
-			xi += xj.Length;
-			xi += "--\r\n".Length;
+			length += "\r\n--".Length;
+			length += boundary.Length;
+			length += "--\r\n".Length;
 
-			byte[] xp = new byte[xi];
+			byte[] buffer = new byte[length];
 
-			int xq = 0;
+			int offset = 0;
 
-			Buffer.BlockCopy(m_data, 0, xp, xq, by.Index);
-			xq += by.Index;
+			Buffer.BlockCopy(m_data, 0, buffer, offset, headerEnd.Index);
+			offset += headerEnd.Index;
 
-			byte[] xr = Encoding.Default.GetBytes(xk);
+			byte[] bytes = Encoding.Default.GetBytes(mimeHeaders);
 
-			Buffer.BlockCopy(xr, 0, xp, xq, xr.Length);
-			xq += xr.Length;
+			Buffer.BlockCopy(bytes, 0, buffer, offset, bytes.Length);
+			offset += bytes.Length;
 
-			xr = Encoding.Default.GetBytes(xl);
+			bytes = Encoding.Default.GetBytes(preamble);
 
-			Buffer.BlockCopy(xr, 0, xp, xq, xr.Length);
-			xq += xr.Length;
+			Buffer.BlockCopy(bytes, 0, buffer, offset, bytes.Length);
+			offset += bytes.Length;
 
-			xr = Encoding.Default.GetBytes(xm);
+			bytes = Encoding.Default.GetBytes(textPartHeaders);
 
-			Buffer.BlockCopy(xr, 0, xp, xq, xr.Length);
-			xq += xr.Length;
+			Buffer.BlockCopy(bytes, 0, buffer, offset, bytes.Length);
+			offset += bytes.Length;
 
-			Buffer.BlockCopy(m_data, @do.Index, xp, xq, ByteCursor.Distance(@in, @do));
-			xq += ByteCursor.Distance(@in, @do);
+			Buffer.BlockCopy(m_data, bodyStart.Index, buffer, offset, ByteCursor.Distance(firstBegin, bodyStart));
+			offset += ByteCursor.Distance(firstBegin, bodyStart);
 
-			for (int xs = 0; xs < xh; xs++)
+			for (int j = 0; j < count; j++)
 			{
-				xr = Encoding.Default.GetBytes(string.Format("\r\n--{0}\r\n", xj));
-				Buffer.BlockCopy(xr, 0, xp, xq, xr.Length);
-				xq += xr.Length;
+				bytes = Encoding.Default.GetBytes(string.Format("\r\n--{0}\r\n", boundary));
+				Buffer.BlockCopy(bytes, 0, buffer, offset, bytes.Length);
+				offset += bytes.Length;
 
-				Attachment xt = @is[xs] as Attachment;
+				Attachment part = attachments[j] as Attachment;
 
-				xr = ByteCursor.Latin1.GetBytes(xt.Headers.ToString());
-				Buffer.BlockCopy(xr, 0, xp, xq, xr.Length);
-				xq += xr.Length;
+				bytes = ByteCursor.Latin1.GetBytes(part.Headers.ToString());
+				Buffer.BlockCopy(bytes, 0, buffer, offset, bytes.Length);
+				offset += bytes.Length;
 
-				xr = Encoding.Default.GetBytes("\r\n");
-				Buffer.BlockCopy(xr, 0, xp, xq, xr.Length);
-				xq += xr.Length;
+				bytes = Encoding.Default.GetBytes("\r\n");
+				Buffer.BlockCopy(bytes, 0, buffer, offset, bytes.Length);
+				offset += bytes.Length;
 
-				Buffer.BlockCopy(m_data, xt.m_startIndex, xp, xq, xt.m_len);
-				xq += xt.m_len;
+				Buffer.BlockCopy(m_data, part.m_startIndex, buffer, offset, part.m_len);
+				offset += part.m_len;
 			}
 
-			xr = Encoding.Default.GetBytes(string.Format("\r\n--{0}--\r\n", xj));
-			Buffer.BlockCopy(xr, 0, xp, xq, xr.Length);
-			xq += xr.Length;
+			bytes = Encoding.Default.GetBytes(string.Format("\r\n--{0}--\r\n", boundary));
+			Buffer.BlockCopy(bytes, 0, buffer, offset, bytes.Length);
+			offset += bytes.Length;
 
-			m_data = xp;
+			m_data = buffer;
 
-			@is.Clear();
+			attachments.Clear();
 
 			return true;
 		}
@@ -345,184 +345,184 @@ namespace EAGetMail
 		/// <summary>
 		/// Parses the value of a date header
 		/// </summary>
-		private DateTime ParseDate(string c, ref bool v)
+		private DateTime ParseDate(string value, ref bool parsed)
 		{
-			DateTime @as = DateTime.Now;
-			v = false;
+			DateTime date = DateTime.Now;
+			parsed = false;
 
-			ByteCursor by = (ByteCursor)c;
+			ByteCursor text = (ByteCursor)value;
 			try
 			{
-				int @do = @as.Day;
-				int dt = @as.Month;
-				int @if = @as.Year;
-				int @in = @as.Hour;
-				int @is = @as.Minute;
-				int on = @as.Second;
+				int day = date.Day;
+				int month = date.Month;
+				int year = date.Year;
+				int hour = date.Hour;
+				int minute = date.Minute;
+				int second = date.Second;
 
-				ByteCursor or = by.LastIndexOf(';');
+				ByteCursor cursor = text.LastIndexOf(';');
 
-				if (or == null)
+				if (cursor == null)
 				{
-					or = by.Copy();
+					cursor = text.Copy();
 				}
 				else
 				{
-					or = ByteCursor.Next(or);
+					cursor = ByteCursor.Next(cursor);
 				}
 
-				ByteCursor xg = or.Copy();
+				ByteCursor start = cursor.Copy();
 
-				if ((or = xg.IndexOf(',')) == null)
+				if ((cursor = start.IndexOf(',')) == null)
 				{
-					or = xg.Copy();
+					cursor = start.Copy();
 				}
 				else
 				{
-					or = ByteCursor.Next(or);
+					cursor = ByteCursor.Next(cursor);
 				}
 
-				for (; or.Current == ' ';
-				        or = ByteCursor.Next(or))
+				for (; cursor.Current == ' ';
+				        cursor = ByteCursor.Next(cursor))
 				{
 					;
 				}
 
-				string xh = "([0-9]{1,2})[ \t-]+(Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec)[ \t-]+([0-9]{1,4})[ \t]+([0-9]{1,2})\\:([0-9]{1,2})\\:([0-9]{1,2})";
+				string pattern = "([0-9]{1,2})[ \t-]+(Jan|Feb|Mar|Apr|May|Jun|Jul|Aug|Sep|Oct|Nov|Dec)[ \t-]+([0-9]{1,4})[ \t]+([0-9]{1,2})\\:([0-9]{1,2})\\:([0-9]{1,2})";
 
-				Regex xi = new Regex(xh, RegexOptions.IgnoreCase);
-				Match xj = xi.Match(or.ToString());
+				Regex regex = new Regex(pattern, RegexOptions.IgnoreCase);
+				Match match = regex.Match(cursor.ToString());
 
-				GroupCollection xk = xj.Groups;
+				GroupCollection groups = match.Groups;
 
-				int xl = 1;
-				string xm = "";
-				xm = xk[xl].Value;
+				int number = 1;
+				string field = "";
+				field = groups[number].Value;
 
-				xl++;
-				@do = int.Parse(xm);
-				xm = xk[xl].Value;
+				number++;
+				day = int.Parse(field);
+				field = groups[number].Value;
 
-				xl++;
+				number++;
 
-				string[] xn = { "Jan", "Feb", "Mar", "Apr", "May", "Jun", "Jul", "Aug", "Sep", "Oct", "Nov", "Dec" };
-				int xo, xp;
-				bool xq;
+				string[] months = { "Jan", "Feb", "Mar", "Apr", "May", "Jun", "Jul", "Aug", "Sep", "Oct", "Nov", "Dec" };
+				int m, matchEnd;
+				bool hasZone;
 
-				for (xo = 1; xo <= 12; xo++)
+				for (m = 1; m <= 12; m++)
 				{
-					if (string.Compare(xn[xo - 1], xm, true) == 0)
+					if (string.Compare(months[m - 1], field, true) == 0)
 					{
-						dt = xo;
+						month = m;
 						break;
 					}
 				}
 
-				xm = xk[xl].Value;
+				field = groups[number].Value;
 
-				xl++;
-				@if = int.Parse(xm);
+				number++;
+				year = int.Parse(field);
 
-				if (xm.Length <= 2)
+				if (field.Length <= 2)
 				{
-					if (@if <= 90)
+					if (year <= 90)
 					{
-						@if = @if + 2000;
+						year = year + 2000;
 					}
 					else
 					{
-						@if = @if + 1900;
+						year = year + 1900;
 					}
 				}
 
-				xm = xk[xl].Value;
+				field = groups[number].Value;
 
-				xl++;
-				@in = int.Parse(xm);
-				xm = xk[xl].Value;
+				number++;
+				hour = int.Parse(field);
+				field = groups[number].Value;
 
-				xl++;
-				@is = int.Parse(xm);
+				number++;
+				minute = int.Parse(field);
 
-				xm = xk[xl].Value;
-				xp = xk[xl].Index + xk[xl].Length;
-				xl++;
-				on = int.Parse(xm);
+				field = groups[number].Value;
+				matchEnd = groups[number].Index + groups[number].Length;
+				number++;
+				second = int.Parse(field);
 
-				@as = new DateTime(@if, dt, @do, @in, @is, on, new GregorianCalendar());
-				or = ByteCursor.Advance(or, xp);
+				date = new DateTime(year, month, day, hour, minute, second, new GregorianCalendar());
+				cursor = ByteCursor.Advance(cursor, matchEnd);
 
-				for (; or.Current == ' ';
-				        or = ByteCursor.Next(or))
+				for (; cursor.Current == ' ';
+				        cursor = ByteCursor.Next(cursor))
 				{
 					;
 				}
 
-				xq = true;
-				if (or.Current == '+')
+				hasZone = true;
+				if (cursor.Current == '+')
 				{
-					or = ByteCursor.Next(or);
+					cursor = ByteCursor.Next(cursor);
 
-					if (or.Remaining >= 2)
+					if (cursor.Remaining >= 2)
 					{
-						xm = or.ToString(2);
-						xl = int.Parse(xm);
-						@as = @as.AddHours(-xl);
+						field = cursor.ToString(2);
+						number = int.Parse(field);
+						date = date.AddHours(-number);
 
-						or = ByteCursor.Advance(or, 2);
+						cursor = ByteCursor.Advance(cursor, 2);
 
-						if (or.Remaining >= 2)
+						if (cursor.Remaining >= 2)
 						{
-							xm = or.ToString(2);
-							xl = int.Parse(xm);
-							@as = @as.AddMinutes(-xl);
+							field = cursor.ToString(2);
+							number = int.Parse(field);
+							date = date.AddMinutes(-number);
 						}
 					}
 				}
-				else if (or.Current == '-')
+				else if (cursor.Current == '-')
 				{
-					or = ByteCursor.Next(or);
-					if (or.Remaining >= 2)
+					cursor = ByteCursor.Next(cursor);
+					if (cursor.Remaining >= 2)
 					{
-						xm = or.ToString(2);
-						xl = int.Parse(xm);
-						@as = @as.AddHours(xl);
+						field = cursor.ToString(2);
+						number = int.Parse(field);
+						date = date.AddHours(number);
 
-						or = ByteCursor.Advance(or, 2);
+						cursor = ByteCursor.Advance(cursor, 2);
 
-						if (or.Remaining >= 2)
+						if (cursor.Remaining >= 2)
 						{
-							xm = or.ToString(2);
-							xl = int.Parse(xm);
-							@as = @as.AddMinutes(xl);
+							field = cursor.ToString(2);
+							number = int.Parse(field);
+							date = date.AddMinutes(number);
 						}
 					}
 				}
-				else if (ByteCursor.CompareIgnoreCase(or, "CDT", "CDT".Length) == 0)
+				else if (ByteCursor.CompareIgnoreCase(cursor, "CDT", "CDT".Length) == 0)
 				{
-					@as = @as.AddHours(5);
+					date = date.AddHours(5);
 				}
-				else if (ByteCursor.CompareIgnoreCase(or, "CST", "CST".Length) == 0)
+				else if (ByteCursor.CompareIgnoreCase(cursor, "CST", "CST".Length) == 0)
 				{
-					@as = @as.AddHours(6);
+					date = date.AddHours(6);
 				}
 				else
 				{
-					xq = false;
+					hasZone = false;
 				}
 
-				if (xq)
+				if (hasZone)
 				{
-					@as = @as.ToLocalTime();
+					date = date.ToLocalTime();
 				}
 
-				v = true;
+				parsed = true;
 			}
 			catch (Exception)
 			{
 			}
 
-			return @as;
+			return date;
 		}
 
 		/// <summary>
@@ -532,10 +532,10 @@ namespace EAGetMail
 		{
 			get
 			{
-				string c = Headers.GetValueOfKey("Date");
-				bool v = false;
+				string value = Headers.GetValueOfKey("Date");
+				bool parsed = false;
 
-				return ParseDate(c, ref v);
+				return ParseDate(value, ref parsed);
 			}
 		}
 
@@ -546,14 +546,14 @@ namespace EAGetMail
 		{
 			get
 			{
-				string c = Headers.GetValueOfKey("Received");
-				bool v = false;
+				string value = Headers.GetValueOfKey("Received");
+				bool parsed = false;
 
-				DateTime @as = ParseDate(c, ref v);
+				DateTime date = ParseDate(value, ref parsed);
 
-				if (v)
+				if (parsed)
 				{
-					return @as;
+					return date;
 				}
 
 				return SentDate;
@@ -572,90 +572,90 @@ namespace EAGetMail
 				return;
 			}
 
-			byte[] c = null;
+			byte[] data = null;
 
-			int v, @as;
-			Attachment by;
+			int found, i;
+			Attachment item;
 
 			if (att.m_startIndex > 0)
 			{
-				c = Remove(m_data, att.m_startIndex, att.m_len);
+				data = Remove(m_data, att.m_startIndex, att.m_len);
 
-				v = -1;
+				found = -1;
 
-				for (@as = 0; @as < m_attachmentList.Count; @as++)
+				for (i = 0; i < m_attachmentList.Count; i++)
 				{
-					by = m_attachmentList[@as] as Attachment;
+					item = m_attachmentList[i] as Attachment;
 
-					if (by.m_startIndex == att.m_startIndex)
+					if (item.m_startIndex == att.m_startIndex)
 					{
-						v = @as;
+						found = i;
 					}
 
-					by.m_data = c;
+					item.m_data = data;
 
-					if (by.m_startIndex > att.m_startIndex)
+					if (item.m_startIndex > att.m_startIndex)
 					{
-						by.m_startIndex -= att.m_len;
+						item.m_startIndex -= att.m_len;
 					}
 
-					if (by.m_index > att.m_index)
+					if (item.m_index > att.m_index)
 					{
-						by.m_index--;
+						item.m_index--;
 					}
 				}
 
-				if (v != -1)
+				if (found != -1)
 				{
-					m_attachmentList.RemoveAt(v);
+					m_attachmentList.RemoveAt(found);
 				}
 
 				att.m_index = -1;
-				m_data = c;
+				m_data = data;
 
 				return;
 			}
 			else
 			{
-				ByteCursor @do = (ByteCursor)m_data;
+				ByteCursor cursor = (ByteCursor)m_data;
 
-				ByteCursor dt = @do.FindHeaderEnd();
+				ByteCursor headerEnd = cursor.FindHeaderEnd();
 
-				if (dt != null)
+				if (headerEnd != null)
 				{
-					c = Remove(m_data, dt.Index, dt.Remaining);
+					data = Remove(m_data, headerEnd.Index, headerEnd.Remaining);
 				}
 
-				string @if = "";
-				int @in = 0;
-				int @is = 0;
+				string value = "";
+				int start = 0;
+				int end = 0;
 
-				string[] on = { "Content-ID", "Content-Type", "Content-Transfer-Encoding" };
-				int or;
+				string[] names = { "Content-ID", "Content-Type", "Content-Transfer-Encoding" };
+				int j;
 
-				for (or = 0; or < on.Length; or++)
+				for (j = 0; j < names.Length; j++)
 				{
-					@do = (ByteCursor)c;
+					cursor = (ByteCursor)data;
 
-					if (MailUtil.FindHeader(@do, on[or], ref @if, ref @in, ref @is))
+					if (MailUtil.FindHeader(cursor, names[j], ref value, ref start, ref end))
 					{
-						c = Remove(c, @in, @is - @in);
+						data = Remove(data, start, end - start);
 					}
 				}
 
 				att.m_index = -1;
-				Load(c);
+				Load(data);
 			}
 		}
 
-		private byte[] Remove(byte[] c, int startIndex, int v)
+		private byte[] Remove(byte[] data, int startIndex, int length)
 		{
-			if (v == 0)
+			if (length == 0)
 			{
-				return c;
+				return data;
 			}
 
-			if (v >= c.Length)
+			if (length >= data.Length)
 			{
 				return new byte[0];
 			}
@@ -665,24 +665,24 @@ namespace EAGetMail
 				startIndex = 0;
 			}
 
-			if (startIndex >= c.Length)
+			if (startIndex >= data.Length)
 			{
-				return c;
+				return data;
 			}
 
-			byte[] @as = new byte[c.Length - v];
+			byte[] result = new byte[data.Length - length];
 
 			if (startIndex > 0)
 			{
-				Buffer.BlockCopy(c, 0, @as, 0, startIndex);
+				Buffer.BlockCopy(data, 0, result, 0, startIndex);
 			}
 
-			if (startIndex + v < c.Length)
+			if (startIndex + length < data.Length)
 			{
-				Buffer.BlockCopy(c, startIndex + v, @as, startIndex, c.Length - (startIndex + v));
+				Buffer.BlockCopy(data, startIndex + length, result, startIndex, data.Length - (startIndex + length));
 			}
 
-			return @as;
+			return result;
 		}
 
 		/// <summary>
@@ -709,20 +709,20 @@ namespace EAGetMail
 		{
 			VerifyLicense(null);
 
-			FileStream @as = overwrite ? new FileStream(fileName, FileMode.Create, FileAccess.Write) :
+			FileStream stream = overwrite ? new FileStream(fileName, FileMode.Create, FileAccess.Write) :
 			                 new FileStream(fileName, FileMode.CreateNew, FileAccess.Write);
 
 			try
 			{
-				byte[] by = Content;
+				byte[] data = Content;
 
-				@as.Write(by, 0, by.Length);
-				@as.Close();
+				stream.Write(data, 0, data.Length);
+				stream.Close();
 			}
-			catch (Exception @do)
+			catch (Exception ex)
 			{
-				@as.Close();
-				throw @do;
+				stream.Close();
+				throw ex;
 			}
 		}
 
@@ -735,7 +735,7 @@ namespace EAGetMail
 		{
 			get
 			{
-				ProcessHeaders(null, null, null);
+				ProcessHeaders();
 				return m_subject;
 			}
 		}
@@ -747,14 +747,14 @@ namespace EAGetMail
 		{
 			get
 			{
-				ProcessHeaders(null, null, null);
+				ProcessHeaders();
 
 				if (m_from == null)
 				{
 					m_from = new MailAddress(Headers.GetValueOfKey("From"));
 
-					string c = "";
-					m_from.Name = MailUtil.DecodeHeader((ByteCursor)m_from.Name, "", ref c);
+					string charset = "";
+					m_from.Name = MailUtil.DecodeHeader((ByteCursor)m_from.Name, "", ref charset);
 				}
 
 				return m_from;
@@ -768,30 +768,30 @@ namespace EAGetMail
 		{
 			get
 			{
-				ProcessHeaders(null, null, null);
+				ProcessHeaders();
 
-				int c = 3;
+				int priority = 3;
 				try
 				{
-					string v = m_headerCollection.GetValueOfKey("X-Priority").Trim();
+					string value = m_headerCollection.GetValueOfKey("X-Priority").Trim();
 
-					if (v.Length == 0)
+					if (value.Length == 0)
 					{
 						return MailPriority.Normal;
 					}
 
-					c = int.Parse(v.Substring(0, 1));
+					priority = int.Parse(value.Substring(0, 1));
 				}
 				catch (Exception)
 				{
 				}
 
-				if (c < 3)
+				if (priority < 3)
 				{
 					return MailPriority.High;
 				}
 
-				if (c > 3)
+				if (priority > 3)
 				{
 					return MailPriority.Low;
 				}
@@ -808,7 +808,7 @@ namespace EAGetMail
 		{
 			get
 			{
-				ProcessBody(null, null);
+				ProcessBody();
 				return m_textBody;
 			}
 		}
@@ -820,7 +820,7 @@ namespace EAGetMail
 		{
 			get
 			{
-				ProcessBody(null, null);
+				ProcessBody();
 				return m_htmlBody;
 			}
 		}
@@ -838,8 +838,8 @@ namespace EAGetMail
 
 					if (m_replyTo.Address.Length > 0)
 					{
-						string c = "";
-						m_replyTo.Name = MailUtil.DecodeHeader((ByteCursor)m_replyTo.Name, "", ref c);
+						string charset = "";
+						m_replyTo.Name = MailUtil.DecodeHeader((ByteCursor)m_replyTo.Name, "", ref charset);
 					}
 					else
 					{
@@ -858,16 +858,16 @@ namespace EAGetMail
 		{
 			get
 			{
-				ProcessBody(null, null);
+				ProcessBody();
 
-				Attachment[] c = new Attachment[m_attachmentList.Count];
+				Attachment[] attachments = new Attachment[m_attachmentList.Count];
 
-				for (int v = m_attachmentList.Count, @as = 0; @as < v; @as++)
+				for (int count = m_attachmentList.Count, i = 0; i < count; i++)
 				{
-					c[@as] = m_attachmentList[@as] as Attachment;
+					attachments[i] = m_attachmentList[i] as Attachment;
 				}
 
-				return c;
+				return attachments;
 			}
 		}
 
@@ -903,8 +903,8 @@ namespace EAGetMail
 		/// </summary> 
 		public static Attachment[] ParseTNEF(byte[] data, bool includeRTFBody)
 		{
-			TnefParser ce = new TnefParser();
-			return ce.Parse(data, includeRTFBody);
+			TnefParser parser = new TnefParser();
+			return parser.Parse(data, includeRTFBody);
 		}
 
 		/// <summary>
@@ -912,59 +912,59 @@ namespace EAGetMail
 		/// </summary>
 		public Attachment ParseTNEFVCAL(byte[] data, string description)
 		{
-			string v = "";
+			string attendees = "";
 
-			int @as = To.Length;
-			string by = "";
+			int count = To.Length;
+			string line = "";
 
-			int @do;
+			int i;
 
-			for (@do = 0; @do < @as; @do++)
+			for (i = 0; i < count; i++)
 			{
-				by = To[@do].Name;
+				line = To[i].Name;
 
-				if (by.Length == 0)
+				if (line.Length == 0)
 				{
-					by = To[@do].Address;
+					line = To[i].Address;
 				}
 
-				by = string.Format("ATTENDEE;ROLE=REQ-PARTICIPANT;PARTSTAT=NEEDS-ACTION;RSVP=TRUE;CN={0}:MAILTO:{1}", by, To[@do].Address);
-				v += TnefParser.FormatLine(by);
+				line = string.Format("ATTENDEE;ROLE=REQ-PARTICIPANT;PARTSTAT=NEEDS-ACTION;RSVP=TRUE;CN={0}:MAILTO:{1}", line, To[i].Address);
+				attendees += TnefParser.FormatLine(line);
 			}
 
-			@as = Cc.Length;
+			count = Cc.Length;
 
-			int dt;
+			int j;
 
-			for (dt = 0; dt < @as; dt++)
+			for (j = 0; j < count; j++)
 			{
-				by = Cc[dt].Name;
-				if (by.Length == 0)
+				line = Cc[j].Name;
+				if (line.Length == 0)
 				{
-					by = Cc[dt].Address;
+					line = Cc[j].Address;
 				}
 
-				by = string.Format("ATTENDEE;ROLE=REQ-PARTICIPANT;PARTSTAT=NEEDS-ACTION;RSVP=TRUE;CN={0}:MAILTO:{1}", by, Cc[dt].Address);
-				v += TnefParser.FormatLine(by);
+				line = string.Format("ATTENDEE;ROLE=REQ-PARTICIPANT;PARTSTAT=NEEDS-ACTION;RSVP=TRUE;CN={0}:MAILTO:{1}", line, Cc[j].Address);
+				attendees += TnefParser.FormatLine(line);
 			}
 
-			AddressList @if = new AddressList(Headers.GetValueOfKey("Bcc"));
-			@as = @if.Count;
+			AddressList bcc = new AddressList(Headers.GetValueOfKey("Bcc"));
+			count = bcc.Count;
 
-			int @in;
-			MailAddress @is;
+			int k;
+			MailAddress address;
 
-			for (@in = 0; @in < @as; @in++)
+			for (k = 0; k < count; k++)
 			{
-				@is = @if[@in] as MailAddress;
-				by = @is.Name;
+				address = bcc[k];
+				line = address.Name;
 
-				by = string.Format("ATTENDEE;ROLE=REQ-PARTICIPANT;PARTSTAT=NEEDS-ACTION;RSVP=TRUE;CN={0}:MAILTO:{1}", by, @is.Address);
-				v += TnefParser.FormatLine(by);
+				line = string.Format("ATTENDEE;ROLE=REQ-PARTICIPANT;PARTSTAT=NEEDS-ACTION;RSVP=TRUE;CN={0}:MAILTO:{1}", line, address.Address);
+				attendees += TnefParser.FormatLine(line);
 			}
 
-			TnefParser on = new TnefParser();
-			return on.BuildCalendar(data, v, description);
+			TnefParser parser = new TnefParser();
+			return parser.BuildCalendar(data, attendees, description);
 		}
 
 		/// <summary>
@@ -989,9 +989,9 @@ namespace EAGetMail
 			m_headerProcessed = false;
 			m_bodyProcessed = false;
 
-			FileStream @as = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+			FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
 
-			if (@as.Length < 4096)
+			if (stream.Length < 4096)
 			{
 				lateLoadBody = false;
 			}
@@ -1000,65 +1000,65 @@ namespace EAGetMail
 
 			m_mailLoaded = !lateLoadBody;
 
-			byte[] by;
+			byte[] head;
 
-			ByteCursor @do;
+			ByteCursor bodyStart;
 
 			if (lateLoadBody)
 			{
-				by = new byte[4096];
+				head = new byte[4096];
 
-				@as.Seek(0, SeekOrigin.Begin);
-				@as.Read(by, 0, 4096);
+				stream.Seek(0, SeekOrigin.Begin);
+				stream.Read(head, 0, 4096);
 
-				@do = (ByteCursor)by;
-				@do = @do.FindBodyStart();
+				bodyStart = (ByteCursor)head;
+				bodyStart = bodyStart.FindBodyStart();
 
-				if (@do == null)
+				if (bodyStart == null)
 				{
-					if (@as.Length > 1048576)
+					if (stream.Length > 1048576)
 					{
-						by = new byte[1048576];
+						head = new byte[1048576];
 
-						@as.Seek(0, SeekOrigin.Begin);
-						@as.Read(by, 0, 1048576);
+						stream.Seek(0, SeekOrigin.Begin);
+						stream.Read(head, 0, 1048576);
 
-						@do = (ByteCursor)by;
-						@do = @do.FindBodyStart();
+						bodyStart = (ByteCursor)head;
+						bodyStart = bodyStart.FindBodyStart();
 					}
 				}
 
-				if (@do != null)
+				if (bodyStart != null)
 				{
-					m_data = new byte[@do.Index];
-					Buffer.BlockCopy(by, 0, m_data, 0, @do.Index);
+					m_data = new byte[bodyStart.Index];
+					Buffer.BlockCopy(head, 0, m_data, 0, bodyStart.Index);
 
 					m_mailLoaded = false;
 
-					@as.Close();
+					stream.Close();
 					return;
 				}
 			}
 
-			byte[] dt = new byte[@as.Length];
-			@as.Seek(0, SeekOrigin.Begin);
+			byte[] data = new byte[stream.Length];
+			stream.Seek(0, SeekOrigin.Begin);
 
-			int @if = (int)@as.Length;
-			int @in = 0;
-			int @is = 0;
+			int left = (int)stream.Length;
+			int offset = 0;
+			int read = 0;
 
 			do
 			{
-				@is = 0;
-				@is = @as.Read(dt, @in, @if);
-				@in += @is;
-				@if -= @is;
+				read = 0;
+				read = stream.Read(data, offset, left);
+				offset += read;
+				left -= read;
 			}
-			while (@is > 0 && @if > 0);
+			while (read > 0 && left > 0);
 
-			@as.Close();
+			stream.Close();
 
-			m_data = dt;
+			m_data = data;
 			m_filePath = fileName;
 
 			m_mailLoaded = true;
@@ -1071,7 +1071,7 @@ namespace EAGetMail
 		{
 			get
 			{
-				ProcessHeaders(null, null, null);
+				ProcessHeaders();
 				return m_headerCollection;
 			}
 		}
@@ -1083,7 +1083,7 @@ namespace EAGetMail
 		{
 			get
 			{
-				ProcessBody(null, null);
+				ProcessBody();
 				return m_bodyHeaderCollection;
 			}
 		}
@@ -1101,24 +1101,24 @@ namespace EAGetMail
 					return false;
 				}
 
-				string c = Headers.GetValueOfKey("Content-Type").ToLower();
+				string contentType = Headers.GetValueOfKey("Content-Type").ToLower();
 
-				if (c.IndexOf("multipart/signed") != -1)
+				if (contentType.IndexOf("multipart/signed") != -1)
 				{
 					return true;
 				}
 
-				if (c.IndexOf("signed-data") != -1)
+				if (contentType.IndexOf("signed-data") != -1)
 				{
 					return true;
 				}
 
-				if (c.IndexOf(".p7s") != -1)
+				if (contentType.IndexOf(".p7s") != -1)
 				{
 					return true;
 				}
 
-				if (c.IndexOf("pkcs7-signature") != -1)
+				if (contentType.IndexOf("pkcs7-signature") != -1)
 				{
 					return true;
 				}
@@ -1160,34 +1160,34 @@ namespace EAGetMail
 		{
 			get
 			{
-				string c = Headers.GetValueOfKey("Content-Type").ToLower();
+				string contentType = Headers.GetValueOfKey("Content-Type").ToLower();
 
-				if (c.IndexOf("multipart/encrypted") != -1)
+				if (contentType.IndexOf("multipart/encrypted") != -1)
 				{
 					return true;
 				}
 
-				if (c.IndexOf("enveloped-data") != -1)
+				if (contentType.IndexOf("enveloped-data") != -1)
 				{
 					return true;
 				}
 
-				if (c.IndexOf("multipart/signed") != -1)
+				if (contentType.IndexOf("multipart/signed") != -1)
 				{
 					return false;
 				}
 
-				if (c.IndexOf("signed-data") != -1)
+				if (contentType.IndexOf("signed-data") != -1)
 				{
 					return false;
 				}
 
-				if (c.IndexOf(".p7m") != -1)
+				if (contentType.IndexOf(".p7m") != -1)
 				{
 					return true;
 				}
 
-				if (c.IndexOf("pkcs7-mime") != -1)
+				if (contentType.IndexOf("pkcs7-mime") != -1)
 				{
 					return true;
 				}
@@ -1202,7 +1202,7 @@ namespace EAGetMail
 		/// </summary>
 		public Mail Decrypt(Certificate cert)
 		{
-			ProcessBody(null, null);
+			ProcessBody();
 
 			if (m_attachmentList.Count == 0)
 			{
@@ -1233,7 +1233,7 @@ namespace EAGetMail
 		/// </summary>
 		public Certificate VerifySignature()
 		{
-			ProcessBody(null, null);
+			ProcessBody();
 
 			if (!IsSigned)
 			{
@@ -1250,18 +1250,18 @@ namespace EAGetMail
 		{
 			get
 			{
-				ProcessHeaders(null, null, null);
+				ProcessHeaders();
 
-				int c = m_to.Count;
+				int count = m_to.Count;
 
-				MailAddress[] v = new MailAddress[c];
+				MailAddress[] addresses = new MailAddress[count];
 
-				for (int @as = 0; @as < c; @as++)
+				for (int i = 0; i < count; i++)
 				{
-					v[@as] = m_to[@as] as MailAddress;
+					addresses[i] = m_to[i] as MailAddress;
 				}
 
-				return v;
+				return addresses;
 			}
 		}
 
@@ -1272,158 +1272,158 @@ namespace EAGetMail
 		{
 			get
 			{
-				ProcessHeaders(null, null, null);
+				ProcessHeaders();
 
-				int c = m_cc.Count;
+				int count = m_cc.Count;
 
-				MailAddress[] v = new MailAddress[c];
+				MailAddress[] addresses = new MailAddress[count];
 
-				for (int @as = 0; @as < c; @as++)
+				for (int i = 0; i < count; i++)
 				{
-					v[@as] = m_cc[@as] as MailAddress;
+					addresses[i] = m_cc[i] as MailAddress;
 				}
 
-				return v;
+				return addresses;
 			}
 		}
 
-		private HeaderCollection ParseHeaders(byte[] c, int v)
+		private HeaderCollection ParseHeaders(byte[] data, int start)
 		{
-			HeaderCollection @as = new HeaderCollection();
+			HeaderCollection headers = new HeaderCollection();
 
-			ByteCursor by = (ByteCursor)c;
-			by = ByteCursor.Advance(by, v);
+			ByteCursor cursor = (ByteCursor)data;
+			cursor = ByteCursor.Advance(cursor, start);
 
-			ByteCursor @do = by.FindBodyStart();
+			ByteCursor next = cursor.FindBodyStart();
 
-			byte[] dt = null;
+			byte[] block = null;
 
-			int @if = 1048576;
-			int @in;
+			int maxLength = 1048576;
+			int length;
 
-			if (@do != null)
+			if (next != null)
 			{
-				@in = ByteCursor.Distance(@do, by);
+				length = ByteCursor.Distance(next, cursor);
 
-				if (@in >= @if)
+				if (length >= maxLength)
 				{
-					@in = @if;
+					length = maxLength;
 				}
 
-				dt = new byte[@in];
+				block = new byte[length];
 
-				Buffer.BlockCopy(c, by.Index, dt, 0, @in);
-				by = (ByteCursor)dt;
+				Buffer.BlockCopy(data, cursor.Index, block, 0, length);
+				cursor = (ByteCursor)block;
 			}
 
-			if (by.Remaining > @if)
+			if (cursor.Remaining > maxLength)
 			{
-				dt = new byte[@if];
+				block = new byte[maxLength];
 
-				Buffer.BlockCopy(by.Buffer, by.Index, dt, 0, @if);
-				by = (ByteCursor)dt;
+				Buffer.BlockCopy(cursor.Buffer, cursor.Index, block, 0, maxLength);
+				cursor = (ByteCursor)block;
 			}
 
-			ByteCursor @is = by.Copy();
-			@do = @is.Copy();
+			ByteCursor line = cursor.Copy();
+			next = line.Copy();
 
-			while ((@do = @do.NextLine()) != null)
+			while ((next = next.NextLine()) != null)
 			{
-				if (@do.Current != ' ' && @do.Current != '\t')
+				if (next.Current != ' ' && next.Current != '\t')
 				{
-					string on = @is.ToString(ByteCursor.Distance(@do, @is)).Trim("\r\n \t".ToCharArray());
+					string header = line.ToString(ByteCursor.Distance(next, line)).Trim("\r\n \t".ToCharArray());
 
-					if (on.Length > 0)
+					if (header.Length > 0)
 					{
-						int or = on.IndexOf(":");
+						int colon = header.IndexOf(":");
 
-						if (or != -1)
+						if (colon != -1)
 						{
-							if (or != 0)
+							if (colon != 0)
 							{
-								HeaderItem xg = new HeaderItem(on);
-								@as.Add(xg);
+								HeaderItem item = new HeaderItem(header);
+								headers.Add(item);
 							}
 						}
 					}
 
-					@is = @do;
+					line = next;
 				}
 			}
 
-			if (@is != null)
+			if (line != null)
 			{
-				string xh = @is.ToString().Trim("\r\n \t".ToCharArray());
+				string header = line.ToString().Trim("\r\n \t".ToCharArray());
 
-				if (xh.Length > 0)
+				if (header.Length > 0)
 				{
-					int xi = xh.IndexOf(":");
+					int colon = header.IndexOf(":");
 
-					if (xi != -1)
+					if (colon != -1)
 					{
-						if (xi != 0)
+						if (colon != 0)
 						{
-							HeaderItem xj = new HeaderItem(xh);
-							@as.Add(xj);
+							HeaderItem item = new HeaderItem(header);
+							headers.Add(item);
 						}
 					}
 				}
 			}
 
-			return @as;
+			return headers;
 		}
 
 		/// <summary>
 		/// Removes all tags
 		/// </summary>
-		private static string HtmlToText(string c)
+		private static string HtmlToText(string html)
 		{
-			string v = c;
+			string text = html;
 
-			int @as = 0;
-			string by;
+			int index = 0;
+			string tag;
 
-			while ((@as = c.IndexOf('<', @as)) != -1)
+			while ((index = html.IndexOf('<', index)) != -1)
 			{
-				if (c.Length - @as <= "<body".Length)
+				if (html.Length - index <= "<body".Length)
 				{
 					break;
 				}
 
-				by = c.Substring(@as, "<body".Length);
+				tag = html.Substring(index, "<body".Length);
 
-				if (string.Compare(by, "<body", true) == 0)
+				if (string.Compare(tag, "<body", true) == 0)
 				{
-					v = c.Substring(@as);
+					text = html.Substring(index);
 					break;
 				}
 
-				@as++;
+				index++;
 
-				if (@as == c.Length)
+				if (index == html.Length)
 				{
 					break;
 				}
 			}
 
-			Regex @do = new Regex("<(script|style|object)[^>]*>[^<]*</\\1>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+			Regex regex = new Regex("<(script|style|object)[^>]*>[^<]*</\\1>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-			v = @do.Replace(v, "");
+			text = regex.Replace(text, "");
 
-			@do = new Regex("</tr>|<br>|<hr>|<p>|</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-			v = @do.Replace(v, "\r\n");
+			regex = new Regex("</tr>|<br>|<hr>|<p>|</div>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+			text = regex.Replace(text, "\r\n");
 
-			@do = new Regex("<[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-			v = @do.Replace(v, "");
+			regex = new Regex("<[^>]*>", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+			text = regex.Replace(text, "");
 
-			v = v.Replace("&nbsp;", "");
+			text = text.Replace("&nbsp;", "");
 
-			return v;
+			return text;
 		}
 
-		private void ProcessBody(Exception c, object v)
+		private void ProcessBody()
 		{
-			ProcessHeaders(null, null, null);
+			ProcessHeaders();
 
 			if (m_bodyProcessed)
 			{
@@ -1435,23 +1435,23 @@ namespace EAGetMail
 				m_headerProcessed = false;
 				Load(m_filePath, false);
 
-				ProcessHeaders(null, null, null);
+				ProcessHeaders();
 			}
 
 			if (m_headerCollection.GetValueOfKey("MIME-Version").Trim().Length == 0)
 			{
-				if (ConvertUuencodeToMime(null, false))
+				if (ConvertUuencodeToMime())
 				{
 					m_headerProcessed = false;
 
-					ProcessHeaders(null, null, null);
+					ProcessHeaders();
 				}
 			}
 
 			m_bodyProcessed = true;
 
-			int @as = 0;
-			m_mimeParsedFromBuffer = ParseMimePart((ByteCursor)m_data, ref @as).Parts;
+			int multipartCount = 0;
+			m_mimeParsedFromBuffer = ParseMimePart((ByteCursor)m_data, ref multipartCount).Parts;
 
 			ProcessBodyParts();
 
@@ -1464,29 +1464,29 @@ namespace EAGetMail
 				m_htmlBody = m_textBody.Replace("\n", "\n<br>");
 			}
 
-			MimePartList mc = new MimePartList();
-			FlattenParts(mc, m_mimeParsedFromBuffer);
+			MimePartList parts = new MimePartList();
+			FlattenParts(parts, m_mimeParsedFromBuffer);
 
-			for (int by = mc.Count, @do = 0; @do < by; @do++)
+			for (int count = parts.Count, i = 0; i < count; i++)
 			{
-				MimePart dt = mc[@do] as MimePart;
+				MimePart part = parts[i];
 
-				Attachment @if = new Attachment();
+				Attachment attachment = new Attachment();
 
-				@if.m_data = m_data;
-				@if.m_headerCollection = dt.m_headerCollection;
+				attachment.m_data = m_data;
+				attachment.m_headerCollection = part.m_headerCollection;
 
-				@if.m_startIndex = dt.m_startIndex;
-				@if.m_len = dt.m_len;
-				@if.m_index = @do;
+				attachment.m_startIndex = part.m_startIndex;
+				attachment.m_len = part.m_len;
+				attachment.m_index = i;
 
-				m_attachmentList.Add(@if);
+				m_attachmentList.Add(attachment);
 			}
 
-			m_mimeParsedFromBuffer = mc;
+			m_mimeParsedFromBuffer = parts;
 		}
 
-		private void ProcessHeaders(Exception c, Exception v, Exception @as)
+		private void ProcessHeaders()
 		{
 			if (m_headerProcessed)
 			{
@@ -1518,126 +1518,126 @@ namespace EAGetMail
 			ParseAddresses("Cc", ref m_cc);
 		}
 
-		private void FlattenParts(MimePartList c, MimePartList v)
+		private void FlattenParts(MimePartList flat, MimePartList parts)
 		{
-			for (int @as = v.Count, by = 0; by < @as; by++)
+			for (int count = parts.Count, i = 0; i < count; i++)
 			{
-				MimePart @do = v[by] as MimePart;
+				MimePart part = parts[i];
 
-				if (@do.m_parts.Count > 0)
+				if (part.m_parts.Count > 0)
 				{
-					FlattenParts(c, @do.m_parts);
+					FlattenParts(flat, part.m_parts);
 				}
 				else
 				{
-					c.Add(@do);
+					flat.Add(part);
 				}
 			}
 		}
 
-		private void ExtractBodies(MimePartList c)
+		private void ExtractBodies(MimePartList parts)
 		{
-			int v = c.Count;
+			int count = parts.Count;
 
 			Encoding.GetEncoding(m_piece_charset);
 
-			bool @as = false;
+			bool textFound = false;
 
-			int by = -1;
-			int @do = -1;
+			int textIndex = -1;
+			int htmlIndex = -1;
 
-			for (int dt = 0; dt < v; dt++)
+			for (int i = 0; i < count; i++)
 			{
-				MimePart @if = c[dt] as MimePart;
+				MimePart part = parts[i];
 
-				ByteCursor @in = (ByteCursor)m_data;
-				@in = ByteCursor.Advance(@in, @if.m_startIndex);
+				ByteCursor cursor = (ByteCursor)m_data;
+				cursor = ByteCursor.Advance(cursor, part.m_startIndex);
 
-				if (IsAttachmentPart(@in))
+				if (IsAttachmentPart(cursor))
 				{
 					continue;
 				}
 
-				string @is = @if.Headers.GetValueOfKey("Content-Type").TrimStart();
+				string contentType = part.Headers.GetValueOfKey("Content-Type").TrimStart();
 
-				if (dt == 0 || dt == 1)
+				if (i == 0 || i == 1)
 				{
-					if (string.Compare(@is, 0, "multipart", 0, "multipart".Length, true) == 0)
+					if (string.Compare(contentType, 0, "multipart", 0, "multipart".Length, true) == 0)
 					{
-						ExtractBodies(@if.m_parts);
+						ExtractBodies(part.m_parts);
 
-						if (@if.m_parts.Count != 0)
+						if (part.m_parts.Count != 0)
 						{
 							break;
 						}
 
-						c.RemoveAt(0);
+						parts.RemoveAt(0);
 						break;
 					}
 				}
 
-				string on = "";
+				string charset = "";
 
-				MailUtil.GetParameter((ByteCursor)@is, "charset", ref on);
+				MailUtil.GetParameter((ByteCursor)contentType, "charset", ref charset);
 
-				if (on.Length > 0)
+				if (charset.Length > 0)
 				{
 					try
 					{
-						Encoding.GetEncoding(on);
-						m_piece_charset = on;
+						Encoding.GetEncoding(charset);
+						m_piece_charset = charset;
 					}
 					catch (Exception)
 					{
 					}
 				}
 
-				if (string.Compare(@is, 0, "text/htm", 0, "text/htm".Length, true) == 0)
+				if (string.Compare(contentType, 0, "text/htm", 0, "text/htm".Length, true) == 0)
 				{
-					m_htmlBody = @if.GetMimeBody(m_data);
-					m_bodyHeaderCollection = @if.Headers.Copy();
-					@do = dt;
+					m_htmlBody = part.GetMimeBody(m_data);
+					m_bodyHeaderCollection = part.Headers.Copy();
+					htmlIndex = i;
 
 					break;
 				}
 
-				if (string.Compare(@is, 0, "htm", 0, "htm".Length, true) == 0)
+				if (string.Compare(contentType, 0, "htm", 0, "htm".Length, true) == 0)
 				{
-					m_htmlBody = @if.GetMimeBody(m_data);
-					m_bodyHeaderCollection = @if.Headers.Copy();
-					@do = dt;
+					m_htmlBody = part.GetMimeBody(m_data);
+					m_bodyHeaderCollection = part.Headers.Copy();
+					htmlIndex = i;
 
 					break;
 				}
 
-				if (@as)
+				if (textFound)
 				{
 					break;
 				}
 
-				if (string.Compare(@is, 0, "text/plain", 0, "text/plain".Length, true) == 0)
+				if (string.Compare(contentType, 0, "text/plain", 0, "text/plain".Length, true) == 0)
 				{
-					m_textBody = @if.GetMimeBody(m_data);
-					m_bodyHeaderCollection = @if.Headers.Copy();
+					m_textBody = part.GetMimeBody(m_data);
+					m_bodyHeaderCollection = part.Headers.Copy();
 
-					@as = true;
-					by = dt;
+					textFound = true;
+					textIndex = i;
 				}
-				else if (string.Compare(@is, "text", true) == 0)
+				else if (string.Compare(contentType, "text", true) == 0)
 				{
-					m_textBody = @if.GetMimeBody(m_data);
-					m_bodyHeaderCollection = @if.Headers.Copy();
+					m_textBody = part.GetMimeBody(m_data);
+					m_bodyHeaderCollection = part.Headers.Copy();
 
-					@as = true;
-					by = dt;
+					textFound = true;
+					textIndex = i;
 				}
-				else if (@is.Length == 0)
+				else if (contentType.Length == 0)
 				{
-					m_textBody = @if.GetMimeBody(m_data);
-					m_bodyHeaderCollection = @if.Headers.Copy();
+					m_textBody = part.GetMimeBody(m_data);
+					m_bodyHeaderCollection = part.Headers.Copy();
 
-					@as = true;
-					by = dt;
+					textFound = true;
+					textIndex = i;
 				}
 				else
 				{
@@ -1645,49 +1645,49 @@ namespace EAGetMail
 				}
 			}
 
-			if (by != -1)
+			if (textIndex != -1)
 			{
-				c.RemoveAt(by);
+				parts.RemoveAt(textIndex);
 
-				if (@do != -1)
+				if (htmlIndex != -1)
 				{
-					c.RemoveAt(@do - 1);
+					parts.RemoveAt(htmlIndex - 1);
 				}
 			}
-			else if (@do != -1)
+			else if (htmlIndex != -1)
 			{
-				c.RemoveAt(@do);
+				parts.RemoveAt(htmlIndex);
 			}
 		}
 
-		private bool IsAttachmentPart(ByteCursor c)
+		private bool IsAttachmentPart(ByteCursor part)
 		{
-			string v = "";
-			int @as = 0;
-			int by = 0;
+			string value = "";
+			int start = 0;
+			int end = 0;
 
-			if (MailUtil.FindHeader(c, "Content-Disposition", ref v, ref @as, ref by))
+			if (MailUtil.FindHeader(part, "Content-Disposition", ref value, ref start, ref end))
 			{
-				if (string.Compare(v, 0, "attachment", 0, "attachment".Length, true) == 0)
+				if (string.Compare(value, 0, "attachment", 0, "attachment".Length, true) == 0)
 				{
 					return true;
 				}
 			}
 
-			if (MailUtil.FindHeader(c, "Content-Type", ref v, ref @as, ref by))
+			if (MailUtil.FindHeader(part, "Content-Type", ref value, ref start, ref end))
 			{
-				if (MailUtil.GetParameter((ByteCursor)v, "name", ref v))
+				if (MailUtil.GetParameter((ByteCursor)value, "name", ref value))
 				{
 					return true;
 				}
 			}
 
-			if (MailUtil.FindHeader(c, "Content-ID", ref v, ref @as, ref by))
+			if (MailUtil.FindHeader(part, "Content-ID", ref value, ref start, ref end))
 			{
 				return true;
 			}
 
-			if (MailUtil.FindHeader(c, "Content-Location", ref v, ref @as, ref by))
+			if (MailUtil.FindHeader(part, "Content-Location", ref value, ref start, ref end))
 			{
 				return true;
 			}
@@ -1703,20 +1703,20 @@ namespace EAGetMail
 				return;
 			}
 
-			MimePart firstPart = m_mimeParsedFromBuffer[0] as MimePart;
+			MimePart firstPart = m_mimeParsedFromBuffer[0];
 			bodyStartIndex = firstPart.m_startIndex;
 
-			ByteCursor c = (ByteCursor)m_data;
-			c = ByteCursor.Advance(c, firstPart.m_startIndex);
+			ByteCursor cursor = (ByteCursor)m_data;
+			cursor = ByteCursor.Advance(cursor, firstPart.m_startIndex);
 
-			if (IsAttachmentPart(c))
+			if (IsAttachmentPart(cursor))
 			{
 				return;
 			}
 
-			string v = firstPart.Headers.GetValueOfKey("Content-Type").TrimStart();
+			string contentType = firstPart.Headers.GetValueOfKey("Content-Type").TrimStart();
 
-			if (string.Compare(v, 0, "multipart", 0, "multipart".Length, true) == 0)
+			if (string.Compare(contentType, 0, "multipart", 0, "multipart".Length, true) == 0)
 			{
 				ExtractBodies(firstPart.m_parts);
 
@@ -1731,286 +1731,286 @@ namespace EAGetMail
 			}
 		}
 
-		private void FindPartEnd(MimePart c, ref int v)
+		private void FindPartEnd(MimePart part, ref int end)
 		{
-			int @as = c.m_startIndex + c.m_len;
+			int partEnd = part.m_startIndex + part.m_len;
 
-			if (v < @as)
+			if (end < partEnd)
 			{
-				v = @as;
+				end = partEnd;
 			}
 
-			for (int by = c.m_parts.Count, @do = 0; @do < by; @do++)
+			for (int count = part.m_parts.Count, i = 0; i < count; i++)
 			{
-				MimePart dt = c.m_parts[@do] as MimePart;
-				FindPartEnd(dt, ref v);
+				MimePart child = part.m_parts[i];
+				FindPartEnd(child, ref end);
 			}
 		}
 
-		private MimePart ParseMimePart(ByteCursor c, ref int v)
+		private MimePart ParseMimePart(ByteCursor cursor, ref int multipartCount)
 		{
-			MimePart @as = new MimePart();
-			ByteCursor by = c.Copy();
+			MimePart result = new MimePart();
+			ByteCursor start = cursor.Copy();
 
-			string @do = "";
-			string dt = "";
+			string contentType = "";
+			string value = "";
 
-			int @if = 0;
-			int @in = 0;
+			int headerStart = 0;
+			int headerEnd = 0;
 
-			ByteCursor @is = by.Copy();
+			ByteCursor header = start.Copy();
 
-			while (MailUtil.FindHeader(@is, "Content-Type", ref dt, ref @if, ref @in))
+			while (MailUtil.FindHeader(header, "Content-Type", ref value, ref headerStart, ref headerEnd))
 			{
-				@is = ByteCursor.Advance(@is, @in);
-				@do = dt;
+				header = ByteCursor.Advance(header, headerEnd);
+				contentType = value;
 
-				if (@is.Current == '\r' || @is.Current == '\n')
+				if (header.Current == '\r' || header.Current == '\n')
 				{
 					break;
 				}
 			}
 
-			if (string.Compare(@do, 0, "multipart", 0, "multipart".Length, true) != 0)
+			if (string.Compare(contentType, 0, "multipart", 0, "multipart".Length, true) != 0)
 			{
-				MimePart on = new MimePart();
+				MimePart onlyPart = new MimePart();
 
-				on.m_headerCollection = ParseHeaders(by.Buffer, by.Index);
-				on.m_startIndex = by.Index;
-				on.m_len = by.Remaining;
-				@as.m_parts.Add(on);
+				onlyPart.m_headerCollection = ParseHeaders(start.Buffer, start.Index);
+				onlyPart.m_startIndex = start.Index;
+				onlyPart.m_len = start.Remaining;
+				result.m_parts.Add(onlyPart);
 
-				return @as;
+				return result;
 			}
 
-			@as.m_headerCollection = ParseHeaders(by.Buffer, by.Index);
-			@as.m_startIndex = by.Index;
+			result.m_headerCollection = ParseHeaders(start.Buffer, start.Index);
+			result.m_startIndex = start.Index;
 
-			string or = "";
+			string boundary = "";
 
-			MailUtil.GetParameter((ByteCursor)@do, "boundary", ref or);
+			MailUtil.GetParameter((ByteCursor)contentType, "boundary", ref boundary);
 
-			@as.m_boundary = or;
+			result.m_boundary = boundary;
 
-			v = v + 1;
+			multipartCount = multipartCount + 1;
 
-			or = or.Insert(0, "--");
+			boundary = boundary.Insert(0, "--");
 
-			int xg = 1024;
+			int maxBoundaryLength = 1024;
 
-			if (or.Length > xg)
+			if (boundary.Length > maxBoundaryLength)
 			{
-				or = or.Substring(0, xg);
+				boundary = boundary.Substring(0, maxBoundaryLength);
 			}
 
-			bool xh = false;
+			bool foundBoundary = false;
 
-			ByteCursor xi = by.Copy();
-			ByteCursor xj = null;
+			ByteCursor line = start.Copy();
+			ByteCursor partStart = null;
 
-			while ((xi = xi.NextLine()) != null)
+			while ((line = line.NextLine()) != null)
 			{
-				if (ByteCursor.CompareIgnoreCase(xi, or, or.Length) == 0)
+				if (ByteCursor.CompareIgnoreCase(line, boundary, boundary.Length) == 0)
 				{
-					xh = true;
+					foundBoundary = true;
 
-					if (xj == null)
+					if (partStart == null)
 					{
-						xj = xi.Copy();
+						partStart = line.Copy();
 					}
 					else
 					{
-						MailUtil.FindHeader(xj, "Content-Type", ref @do, ref @if, ref @in);
+						MailUtil.FindHeader(partStart, "Content-Type", ref contentType, ref headerStart, ref headerEnd);
 
-						if (string.Compare(@do, 0, "multipart", 0, "multipart".Length, true) == 0)
+						if (string.Compare(contentType, 0, "multipart", 0, "multipart".Length, true) == 0)
 						{
-							MimePart xk = ParseMimePart(xj.Copy(), ref v);
-							@as.m_parts.Add(xk);
+							MimePart child = ParseMimePart(partStart.Copy(), ref multipartCount);
+							result.m_parts.Add(child);
 
-							int xl = 0;
-							FindPartEnd(xk, ref xl);
+							int childEnd = 0;
+							FindPartEnd(child, ref childEnd);
 
-							if (xl > xi.Index)
+							if (childEnd > line.Index)
 							{
-								xi = xi.Skip(xl - xi.Index);
+								line = line.Skip(childEnd - line.Index);
 
-								for (; xi.PeekByte() == '\r' || xi.PeekByte() == '\n';
-								        xi = ByteCursor.Next(xi))
+								for (; line.PeekByte() == '\r' || line.PeekByte() == '\n';
+								        line = ByteCursor.Next(line))
 								{
 									;
 								}
 
-								ByteCursor xm = xi.NextLine();
+								ByteCursor next = line.NextLine();
 
-								if (xm != null)
+								if (next != null)
 								{
-									xi = xm;
+									line = next;
 								}
 							}
 						}
 						else
 						{
-							MimePart xn = new MimePart();
+							MimePart part = new MimePart();
 
-							xn.m_startIndex = xj.Index;
-							xn.m_len = xj.Remaining;
+							part.m_startIndex = partStart.Index;
+							part.m_len = partStart.Remaining;
 
-							if (xi != null)
+							if (line != null)
 							{
-								xn.m_len = ByteCursor.Distance(xi, xj);
+								part.m_len = ByteCursor.Distance(line, partStart);
 							}
 
-							xn.m_headerCollection = ParseHeaders(xj.Buffer, xj.Index);
-							@as.m_parts.Add(xn);
+							part.m_headerCollection = ParseHeaders(partStart.Buffer, partStart.Index);
+							result.m_parts.Add(part);
 						}
 
-						xj = null;
+						partStart = null;
 
-						if (xi.IsEnd)
+						if (line.IsEnd)
 						{
 							break;
 						}
 
-						if (ByteCursor.CompareIgnoreCase(xi, or, or.Length) == 0)
+						if (ByteCursor.CompareIgnoreCase(line, boundary, boundary.Length) == 0)
 						{
-							if (ByteCursor.CompareExact(ByteCursor.Advance(xi.Copy(), or.Length), "--", "--".Length) == 0)
+							if (ByteCursor.CompareExact(ByteCursor.Advance(line.Copy(), boundary.Length), "--", "--".Length) == 0)
 							{
 								break;
 							}
 
-							xj = xi.Copy();
+							partStart = line.Copy();
 						}
 					}
 
 				}
 			}
 
-			if (xj != null)
+			if (partStart != null)
 			{
-				MailUtil.FindHeader(xj, "Content-Type", ref @do, ref @if, ref @in);
+				MailUtil.FindHeader(partStart, "Content-Type", ref contentType, ref headerStart, ref headerEnd);
 
-				MimePart xo = new MimePart();
-				xo.m_startIndex = xj.Index;
-				xo.m_len = xj.Remaining;
+				MimePart lastPart = new MimePart();
+				lastPart.m_startIndex = partStart.Index;
+				lastPart.m_len = partStart.Remaining;
 
-				xo.m_headerCollection = ParseHeaders(xj.Buffer, xj.Index);
+				lastPart.m_headerCollection = ParseHeaders(partStart.Buffer, partStart.Index);
 
-				if (string.Compare("multipart", 0, xo.m_headerCollection.GetValueOfKey("Content-Type"), 0, "multipart".Length, true) == 0)
+				if (string.Compare("multipart", 0, lastPart.m_headerCollection.GetValueOfKey("Content-Type"), 0, "multipart".Length, true) == 0)
 				{
-					xo.m_headerCollection.ReplaceHeader("Content-Type", "text/plain");
+					lastPart.m_headerCollection.ReplaceHeader("Content-Type", "text/plain");
 				}
 
-				@as.m_parts.Add(xo);
+				result.m_parts.Add(lastPart);
 			}
 			else
 			{
-				if (!xh)
+				if (!foundBoundary)
 				{
-					MimePart xp = new MimePart();
+					MimePart textPart = new MimePart();
 
-					xp.m_headerCollection = @as.Headers.Copy();
-					xp.m_headerCollection.ReplaceHeader("Content-Type", "text/plain");
+					textPart.m_headerCollection = result.Headers.Copy();
+					textPart.m_headerCollection.ReplaceHeader("Content-Type", "text/plain");
 
-					xp.m_startIndex = @as.m_startIndex;
-					xp.m_len = by.Remaining;
+					textPart.m_startIndex = result.m_startIndex;
+					textPart.m_len = start.Remaining;
 
-					@as.m_parts.Add(xp);
+					result.m_parts.Add(textPart);
 				}
 			}
 
-			return @as;
+			return result;
 		}
 
-		private void ParseAddresses(string c, ref ArrayList v)
+		private void ParseAddresses(string headerName, ref ArrayList addresses)
 		{
-			v.Clear();
+			addresses.Clear();
 
-			int @as = m_headerCollection.Count;
-			StringBuilder by = new StringBuilder();
+			int count = m_headerCollection.Count;
+			StringBuilder values = new StringBuilder();
 
-			int @do;
-			HeaderItem dt;
+			int i;
+			HeaderItem header;
 
-			for (@do = 0; @do < @as; @do++)
+			for (i = 0; i < count; i++)
 			{
-				dt = m_headerCollection[@do] as HeaderItem;
+				header = m_headerCollection[i];
 
-				if (string.Compare(dt.HeaderKey, c, true) == 0)
+				if (string.Compare(header.HeaderKey, headerName, true) == 0)
 				{
-					by.Append(dt.HeaderValue.Trim("\r\n \t,;".ToCharArray()));
-					by.Append(",");
+					values.Append(header.HeaderValue.Trim("\r\n \t,;".ToCharArray()));
+					values.Append(",");
 				}
 			}
 
-			int @if = 0;
-			int @in = 0;
-			string @is = "";
+			int start = 0;
+			int index = 0;
+			string part = "";
 
-			string on = ",;\"";
-			string or = "\"<> \t\r\n";
+			string separators = ",;\"";
+			string trimChars = "\"<> \t\r\n";
 
-			bool xg = false;
-			string xh = by.ToString();
+			bool quoted = false;
+			string text = values.ToString();
 
-			char[] xi = on.ToCharArray();
-			char[] xj = or.ToCharArray();
+			char[] separatorArray = separators.ToCharArray();
+			char[] trimArray = trimChars.ToCharArray();
 
-			char xk;
+			char ch;
 
 			while (true)
 			{
-				@in = xh.IndexOfAny(xi, @in);
+				index = text.IndexOfAny(separatorArray, index);
 
-				if (@in == -1)
+				if (index == -1)
 				{
-					@is = xh.Substring(@if);
-					@is = @is.Trim(xj);
+					part = text.Substring(start);
+					part = part.Trim(trimArray);
 
-					if (@is.Length <= 0)
+					if (part.Length <= 0)
 					{
 						break;
 					}
 
-					v.Add(new MailAddress(@is));
+					addresses.Add(new MailAddress(part));
 					break;
 				}
 
-				xk = xh[@in];
+				ch = text[index];
 
-				if (xk == '"')
+				if (ch == '"')
 				{
-					xg = !xg;
+					quoted = !quoted;
 				}
 
-				if (!xg)
+				if (!quoted)
 				{
-					if (xk != '"')
+					if (ch != '"')
 					{
-						@is = xh.Substring(@if, @in - @if);
-						@is = @is.Trim(xj);
+						part = text.Substring(start, index - start);
+						part = part.Trim(trimArray);
 
-						if (@is.Length > 0)
+						if (part.Length > 0)
 						{
-							v.Add(new MailAddress(@is));
+							addresses.Add(new MailAddress(part));
 						}
 
-						@in++;
-						@if = @in;
+						index++;
+						start = index;
 
 						continue;
 					}
 				}
 
-				@in++;
+				index++;
 			}
 
-			string xl = "";
-			@as = v.Count;
+			string charset = "";
+			count = addresses.Count;
 
-			for (int xm = 0; xm < @as; xm++)
+			for (int j = 0; j < count; j++)
 			{
-				MailAddress xn = v[xm] as MailAddress;
-				xn.Name = MailUtil.DecodeHeader((ByteCursor)xn.Name, "", ref xl);
+				MailAddress address = addresses[j] as MailAddress;
+				address.Name = MailUtil.DecodeHeader((ByteCursor)address.Name, "", ref charset);
 			}
 		}
 	}
