@@ -33,17 +33,17 @@ namespace EAGetMail
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CertGetCertificateContextProperty(
-			IntPtr p0,
-			uint p1,
-			IntPtr p2,
-			ref uint p3);
+			IntPtr pCertContext,
+			uint dwPropId,
+			IntPtr pvData,
+			ref uint pcbData);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CertSetCertificateContextProperty(
-			IntPtr p0,
-			uint p1,
-			uint p2,
-			IntPtr p3);
+			IntPtr pCertContext,
+			uint dwPropId,
+			uint dwFlags,
+			IntPtr pvData);
 
 		public struct DataBlob
 		{
@@ -53,110 +53,110 @@ namespace EAGetMail
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern IntPtr PFXImportCertStore(
-			ref DataBlob p0,
+			ref DataBlob pPFX,
 			IntPtr password,
-			uint p2
+			uint dwFlags
 			);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CertCloseStore(
-			IntPtr p0,
-			uint p1
+			IntPtr hCertStore,
+			uint dwFlags
 			);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern IntPtr CertCreateCertificateContext(
-			uint p0,
-			IntPtr p1,
-			uint p2
+			uint dwCertEncodingType,
+			IntPtr pbCertEncoded,
+			uint cbCertEncoded
 			);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern IntPtr CertFindCertificateInStore(
-			IntPtr p0,
-			uint p1,
-			uint p2,
-			uint p3,			
-			IntPtr p4,
-			IntPtr p5
+			IntPtr hCertStore,
+			uint dwCertEncodingType,
+			uint dwFindFlags,
+			uint dwFindType,			
+			IntPtr pvFindPara,
+			IntPtr pPrevCertContext
 			);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CertFreeCertificateContext(
-			IntPtr p0
+			IntPtr pCertContext
 			);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern IntPtr CertDuplicateCertificateContext(
-			IntPtr p0
+			IntPtr pCertContext
 			);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern IntPtr CertOpenStore(
-			IntPtr p0,
-			uint p1,
-			IntPtr p2,
-			uint p3,
-			IntPtr p4			
+			IntPtr lpszStoreProvider,
+			uint dwEncodingType,
+			IntPtr hCryptProv,
+			uint dwFlags,
+			IntPtr pvPara			
 			);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CertAddCertificateContextToStore(
-			IntPtr p0,
-			IntPtr p1,
-			uint p2,
-			ref IntPtr p3);
+			IntPtr hCertStore,
+			IntPtr pCertContext,
+			uint dwAddDisposition,
+			ref IntPtr ppStoreContext);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CryptSignMessage(
-			ref SignMessagePara p0,
-			bool p1,
-			uint p2,
-			IntPtr[] p3,
-			uint[] p4,
-			IntPtr p5,
-			ref uint p6			
+			ref SignMessagePara pSignPara,
+			bool fDetachedSignature,
+			uint cToBeSigned,
+			IntPtr[] rgpbToBeSigned,
+			uint[] rgcbToBeSigned,
+			IntPtr pbSignedBlob,
+			ref uint pcbSignedBlob			
 			);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CryptEncryptMessage(
-			ref EncryptMessagePara p0,
-			uint p1,
-			IntPtr[] p2,
-			IntPtr p3,
-			uint p4,
-			IntPtr p5,
-			ref uint p6);
+			ref EncryptMessagePara pEncryptPara,
+			uint cRecipientCert,
+			IntPtr[] rgpRecipientCert,
+			IntPtr pbToBeEncrypted,
+			uint cbToBeEncrypted,
+			IntPtr pbEncryptedBlob,
+			ref uint pcbEncryptedBlob);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CryptDecryptMessage(
-			ref DecryptMessagePara p0,
-			IntPtr p1,
-			uint p2,
-			IntPtr p3,
-			ref uint p4,
-			IntPtr p5);
+			ref DecryptMessagePara pDecryptPara,
+			IntPtr pbEncryptedBlob,
+			uint cbEncryptedBlob,
+			IntPtr pbDecrypted,
+			ref uint pcbDecrypted,
+			IntPtr ppXchgCert);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CryptVerifyMessageSignature(
-			ref VerifyMessagePara p0,
-			uint p1,
-			IntPtr p2,
-			uint p3,
-			IntPtr p4,
-			ref uint p5,
-			ref IntPtr p6);
+			ref VerifyMessagePara pVerifyPara,
+			uint dwSignerIndex,
+			IntPtr pbSignedBlob,
+			uint cbSignedBlob,
+			IntPtr pbDecoded,
+			ref uint pcbDecoded,
+			ref IntPtr ppSignerCert);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CryptVerifyDetachedMessageSignature(
-			ref VerifyMessagePara p0,
-			uint p1,
-			IntPtr p2,
-			uint p3,
-			uint p4,
-			IntPtr p5,
-			IntPtr p6,
-			ref IntPtr p7);
+			ref VerifyMessagePara pVerifyPara,
+			uint dwSignerIndex,
+			IntPtr pbDetachedSignBlob,
+			uint cbDetachedSignBlob,
+			uint cToBeSigned,
+			IntPtr rgpbToBeSigned,
+			IntPtr rgcbToBeSigned,
+			ref IntPtr ppSignerCert);
 
 		[DllImport("advapi32.dll", SetLastError = true, CharSet=CharSet.Ansi)]
 		public static extern bool CryptAcquireContextA(
@@ -168,28 +168,28 @@ namespace EAGetMail
 
 		[DllImport("advapi32.dll", SetLastError = true, CharSet = CharSet.Auto)]
 		public static extern bool CryptReleaseContext(
-			IntPtr p0,
-			uint p1
+			IntPtr hProv,
+			uint dwFlags
 			);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CryptEncodeObject(
-			uint p0,   // encodeType
-			IntPtr p1,   // structureType
-			IntPtr p2,   // *structureInfo
-			IntPtr p3,   // *encodedData
-			ref uint p4    // *encodedDataLen
+			uint dwCertEncodingType,
+			IntPtr lpszStructType,
+			IntPtr pvStructInfo,
+			IntPtr pbEncoded,
+			ref uint pcbEncoded
 			);
 
 		[DllImport("crypt32.dll", SetLastError = true, CharSet=CharSet.Auto)]
 		public static extern bool CryptDecodeObject(
-			uint p0,   // dwCertEncodingType 	
-			IntPtr p1,   // szStructureType 	
-			IntPtr p2,   // pbEncoded	
-			uint p3,    // cbEncoded	
-			uint p4,   // dwFlags	
-			IntPtr p5,   // pvStructureInfo 	
-			ref uint p6    // pcbStructureInfo 	
+			uint dwCertEncodingType,
+			IntPtr lpszStructType,
+			IntPtr pbEncoded,
+			uint cbEncoded,
+			uint dwFlags,
+			IntPtr pvStructInfo,
+			ref uint pcbStructInfo
 			);
 
 		/// <summary>
@@ -284,7 +284,7 @@ namespace EAGetMail
 			public IntPtr Buffer;
 		}
 
-		public struct TimeSpan
+		public struct FileTime
 		{
 			public uint Low;
 			public uint High;
@@ -303,8 +303,8 @@ namespace EAGetMail
 			public ByteBlob SerialNumber;
 			public AlgorithmIdentifier SignatureAlgorithm;
 			public ByteBlob Issuer;
-			public TimeSpan NotBefore;
-			public TimeSpan NotAfter;
+			public FileTime NotBefore;
+			public FileTime NotAfter;
 			public ByteBlob Subject;
 			public AlgorithmPair SubjectPublicKeyInfo;
 			public TypedBlob IssuerUniqueId;
@@ -337,15 +337,15 @@ namespace EAGetMail
 		/// as an enveloped PKCS#7 blob. It replaces the message body with the signed content and
 		/// returns the signer certificate.
 		/// </summary>
-		protected internal static Certificate VerifySignature(Mail oTc1) {
-			string strContentType = oTc1.Headers.GetValueOfKey("Content-Type").ToLower();
+		protected internal static Certificate VerifySignature(Mail oMail) {
+			string strContentType = oMail.Headers.GetValueOfKey("Content-Type").ToLower();
 			if (strContentType.IndexOf("multipart/signed") != -1)
 			{
-				return VerifyDetachedSignature(oTc1);
+				return VerifyDetachedSignature(oMail);
 			}
 			else
 			{
-				Attachment[] atts = oTc1.Attachments;
+				Attachment[] atts = oMail.Attachments;
 				// A message with no attachments carries no signature blob to check.
 				if (atts.Length == 0)
 					throw new Exception("Invalid message signature");
@@ -354,7 +354,7 @@ namespace EAGetMail
 				IntPtr pData=IntPtr.Zero;
 				uint dwDataLen=0;
 				IntPtr ptrHandle = IntPtr.Zero;
-				IntPtr pCertSet = IntPtr.Zero;
+				IntPtr pDecoded = IntPtr.Zero;
 				try
 				{												
 					byte[] byData = signAttachment.Content;
@@ -372,7 +372,7 @@ namespace EAGetMail
 					bool bRet = false;
 					// The first call, with a null output buffer, only reports the size of the
 					// signed content in decryptedLength.
-					bRet = CryptVerifyMessageSignature(ref para, 0, pData, dwDataLen, pCertSet, ref decryptedLength, ref ptrHandle);
+					bRet = CryptVerifyMessageSignature(ref para, 0, pData, dwDataLen, pDecoded, ref decryptedLength, ref ptrHandle);
 
 					// The signer context from the sizing call is freed here, so the second call's
 					// context is the only one that stays alive.
@@ -387,22 +387,21 @@ namespace EAGetMail
 						throw new System.ComponentModel.Win32Exception();
 					}
 
-                    // The signed content is written into pCertSet; despite its name, it holds
-                    // message bytes, not certificates.
-                    pCertSet = Marshal.AllocHGlobal((int)decryptedLength);
-                    bRet = CryptVerifyMessageSignature(ref para, 0, pData, dwDataLen, pCertSet, ref decryptedLength, ref ptrHandle);
+                    // The second call writes the signed content into pDecoded.
+                    pDecoded = Marshal.AllocHGlobal((int)decryptedLength);
+                    bRet = CryptVerifyMessageSignature(ref para, 0, pData, dwDataLen, pDecoded, ref decryptedLength, ref ptrHandle);
                     
                     if (!bRet)
                     {
                         throw new System.ComponentModel.Win32Exception();
                     }                    
 					
-					byte[] reversedbytes = new byte[decryptedLength];
-					Marshal.Copy(pCertSet, reversedbytes, 0, reversedbytes.Length );
+					byte[] byDecoded = new byte[decryptedLength];
+					Marshal.Copy(pDecoded, byDecoded, 0, byDecoded.Length );
 
 					StringBuilder sbAdd = new StringBuilder();
 
-					ByteCursor oBuffer = (ByteCursor)reversedbytes;
+					ByteCursor oBuffer = (ByteCursor)byDecoded;
 
 					int nStart = 0;
 					int nEnd = 0;
@@ -415,7 +414,7 @@ namespace EAGetMail
 												   "To", "Cc", "Date", "Subject"};
                     int nAdd = sAdd.Length;
 
-					HeaderCollection hcTc1 = oTc1.Headers;
+					HeaderCollection hcHeaders = oMail.Headers;
 					for (int i = 0; i<nAdd; i++)
 					{
 						// EnumHeader returning true means the inner content already has this
@@ -425,7 +424,7 @@ namespace EAGetMail
 
 						// Outer headers that are missing or only whitespace are skipped and not
 						// written as empty lines.
-						strAddHeader = hcTc1.GetValueOfKey(sAdd[i]).Trim(" \r\n\t".ToCharArray());
+						strAddHeader = hcHeaders.GetValueOfKey(sAdd[i]).Trim(" \r\n\t".ToCharArray());
 						if (strAddHeader.Length > 0)
 						{
 							sbAdd.Append(sAdd[i]);
@@ -441,15 +440,15 @@ namespace EAGetMail
 
 					if (sbAdd.Length > 0)
 					{
-						reversedbytes = ByteCursor.Latin1.GetBytes(sbAdd.ToString());
-						Buffer.BlockCopy(reversedbytes, 0, buff, 0, reversedbytes.Length);
+						byDecoded = ByteCursor.Latin1.GetBytes(sbAdd.ToString());
+						Buffer.BlockCopy(byDecoded, 0, buff, 0, byDecoded.Length);
 					}
 
-					Marshal.Copy(pCertSet, buff, sbAdd.Length, (int)decryptedLength);
+					Marshal.Copy(pDecoded, buff, sbAdd.Length, (int)decryptedLength);
 
 					// Reloading replaces the message with the restored headers plus the verified
 					// inner content.
-					oTc1.Load(buff);
+					oMail.Load(buff);
 
 					Certificate oCert = new Certificate();
 					oCert.m_hCertContext = ptrHandle;
@@ -460,10 +459,10 @@ namespace EAGetMail
 						pData = IntPtr.Zero;
 					}
 
-					if (pCertSet != IntPtr.Zero)
+					if (pDecoded != IntPtr.Zero)
 					{
-						Marshal.FreeHGlobal(pCertSet);
-						pCertSet = IntPtr.Zero;
+						Marshal.FreeHGlobal(pDecoded);
+						pDecoded = IntPtr.Zero;
 					}
 
 					return oCert;
@@ -476,52 +475,52 @@ namespace EAGetMail
 						pData = IntPtr.Zero;
 					}
 
-					if (pCertSet != IntPtr.Zero)
+					if (pDecoded != IntPtr.Zero)
 					{
-						Marshal.FreeHGlobal(pCertSet);
-						pCertSet = IntPtr.Zero;
+						Marshal.FreeHGlobal(pDecoded);
+						pDecoded = IntPtr.Zero;
 					}
 					throw ep;
 				}
 			}
 		}
 
-		protected internal static Certificate VerifyDetachedSignature(Mail oTc1)
+		protected internal static Certificate VerifyDetachedSignature(Mail oMail)
 		{
-			Attachment[] atts = oTc1.Attachments;
+			Attachment[] atts = oMail.Attachments;
 			if (atts.Length == 0)
 				throw new Exception("Invalid message signature");
 
 			Attachment signAttachment = atts[atts.Length - 1];			
 
-			ByteCursor oBuffer = (ByteCursor)oTc1.Content;
+			ByteCursor oBuffer = (ByteCursor)oMail.Content;
 
-			oBuffer = ByteCursor.FindAtt(oBuffer, oTc1.bodyStartIndex);
+			oBuffer = ByteCursor.FindAtt(oBuffer, oMail.bodyStartIndex);
 
-			int cmp = oBuffer.Index;
+			int nContentStart = oBuffer.Index;
 			ByteCursor tmpBuffer = oBuffer.nextPart();
 
 			if (tmpBuffer != null)
-				cmp = tmpBuffer.Index;
+				nContentStart = tmpBuffer.Index;
 
 			// Worked example: a signed part starting at offset 100 and a signature part starting
 			// at 350 give 250 bytes, trimmed to 248 when more than 2.
-			int nLength = signAttachment.m_startIndex - cmp;
+			int nLength = signAttachment.m_startIndex - nContentStart;
 			if (nLength > 2)
 				nLength -= 2; //get rid of <CRLF>
 
 			// These hold one-element arrays of the content pointer and its length, as
 			// CryptVerifyDetachedMessageSignature takes parallel arrays for the detached parts.
-			IntPtr p1 = Marshal.AllocHGlobal(2 * IntPtr.Size);
-			IntPtr p2 = Marshal.AllocHGlobal(2 * IntPtr.Size);
+			IntPtr rgpbToBeSigned = Marshal.AllocHGlobal(2 * IntPtr.Size);
+			IntPtr rgcbToBeSigned = Marshal.AllocHGlobal(2 * IntPtr.Size);
 
 			IntPtr pContent = Marshal.AllocHGlobal(nLength);
-			Marshal.Copy(oTc1.Content, cmp, pContent, nLength);
+			Marshal.Copy(oMail.Content, nContentStart, pContent, nLength);
 
-			Marshal.WriteIntPtr(p1, pContent);
+			Marshal.WriteIntPtr(rgpbToBeSigned, pContent);
 			// Only the low 32 bits are written, which fits the DWORD length array the native call
 			// reads.
-			Marshal.WriteInt32(p2, nLength);
+			Marshal.WriteInt32(rgcbToBeSigned, nLength);
 
 			byte[] byData = signAttachment.Content;
 			uint dwDataLen = (uint)byData.Length;
@@ -545,16 +544,16 @@ namespace EAGetMail
 				pData,
 				dwDataLen,
 				cToBeSigned,
-				p1,
-				p2,
+				rgpbToBeSigned,
+				rgcbToBeSigned,
 				ref ptrHandle);
 
 			// The buffers are freed before the result is checked, so the Win32Exception made next
 			// still reads the error code set by the verify call.
 			Marshal.FreeHGlobal(pData);
 
-			Marshal.FreeHGlobal(p1);
-			Marshal.FreeHGlobal(p2);
+			Marshal.FreeHGlobal(rgpbToBeSigned);
+			Marshal.FreeHGlobal(rgcbToBeSigned);
 			Marshal.FreeHGlobal(pContent);
 
 			if (!bRet)
@@ -574,7 +573,7 @@ namespace EAGetMail
 		/// prepended. With a zero store handle, it opens the current user's personal store itself
 		/// and closes it again on every path.
 		/// </summary>
-		protected internal static byte[] DecryptMessage(Mail oTc1, IntPtr hCertSet, byte[] oFileSignedData) 
+		protected internal static byte[] DecryptMessage(Mail oMail, IntPtr hCertSet, byte[] byEncryptedData) 
 		{
 			bool bRet = false;
 			bool bOpened = false;
@@ -586,15 +585,15 @@ namespace EAGetMail
                 dwFlags |= 0x8000; // read only
 
 				// Open the MY store, for the current user
-				IntPtr ptrHeap = Marshal.StringToBSTR("My");
-				IntPtr wszStore = new IntPtr(10); // system store provider
-				hCertSet = CertOpenStore(wszStore, 0, IntPtr.Zero, dwFlags, ptrHeap);
+				IntPtr wszStoreName = Marshal.StringToBSTR("My");
+				IntPtr lpszStoreProvider = new IntPtr(10); // system store provider
+				hCertSet = CertOpenStore(lpszStoreProvider, 0, IntPtr.Zero, dwFlags, wszStoreName);
 
 				// The error code is read right away, because the BSTR free below may overwrite the
 				// thread's last error.
 				int nCode = LastError();                
 				
-				Marshal.FreeBSTR(ptrHeap);
+				Marshal.FreeBSTR(wszStoreName);
 
 				if (hCertSet == IntPtr.Zero)
 				{
@@ -615,9 +614,9 @@ namespace EAGetMail
 			para.CertStores = Marshal.AllocHGlobal(IntPtr.Size);
 			Marshal.WriteIntPtr(para.CertStores, hCertSet);
 		             
-			IntPtr pData = Marshal.AllocHGlobal(oFileSignedData.Length + 1);
-			Marshal.Copy(oFileSignedData, 0, pData, oFileSignedData.Length);
-			IntPtr pReverseData = IntPtr.Zero;
+			IntPtr pData = Marshal.AllocHGlobal(byEncryptedData.Length + 1);
+			Marshal.Copy(byEncryptedData, 0, pData, byEncryptedData.Length);
+			IntPtr pDecrypted = IntPtr.Zero;
 			
 			try
 			{                
@@ -627,8 +626,8 @@ namespace EAGetMail
 				bRet = CryptDecryptMessage(
 					ref para,
 					pData,
-					(uint)oFileSignedData.Length,
-					pReverseData,
+					(uint)byEncryptedData.Length,
+					pDecrypted,
 					ref dwDecryptedLength,
 					IntPtr.Zero);
                 
@@ -637,13 +636,13 @@ namespace EAGetMail
 					throw new System.ComponentModel.Win32Exception();
 				}
 			
-				pReverseData = Marshal.AllocHGlobal((int) dwDecryptedLength);
+				pDecrypted = Marshal.AllocHGlobal((int) dwDecryptedLength);
 
 				bRet = CryptDecryptMessage(
 					ref para,
 					pData,
-					(uint)oFileSignedData.Length,
-					pReverseData,
+					(uint)byEncryptedData.Length,
+					pDecrypted,
 					ref dwDecryptedLength,
 					IntPtr.Zero);
 
@@ -665,7 +664,7 @@ namespace EAGetMail
 					nReadLen = 256;
 
 				byte[] byHeaderData = new Byte[nReadLen];
-				Marshal.Copy(pReverseData, byHeaderData, 0, byHeaderData.Length);
+				Marshal.Copy(pDecrypted, byHeaderData, 0, byHeaderData.Length);
 
 				StringBuilder sbAdd = new StringBuilder();
 
@@ -679,13 +678,13 @@ namespace EAGetMail
 												   "To", "Cc", "Date", "Subject"};
                 int nAdd = sAdd.Length;
 
-				HeaderCollection hcTc1 = oTc1.Headers;
+				HeaderCollection hcHeaders = oMail.Headers;
 				for (int i = 0; i < nAdd; i++)
 				{
 					if (MailUtil.EnumHeader(oBuffer, sAdd[i], ref strAddHeader, ref nStart, ref nEnd))
 						continue;
 
-					strAddHeader = hcTc1.GetValueOfKey(sAdd[i]).Trim(" \r\n\t".ToCharArray());
+					strAddHeader = hcHeaders.GetValueOfKey(sAdd[i]).Trim(" \r\n\t".ToCharArray());
 					if (strAddHeader.Length > 0)
 					{
 						sbAdd.Append(sAdd[i]);
@@ -704,12 +703,12 @@ namespace EAGetMail
 					Buffer.BlockCopy(byHeaderData, 0, buff, 0, byHeaderData.Length);
 				}
 
-				Marshal.Copy(pReverseData, buff, sbAdd.Length, (int)dwDecryptedLength);
+				Marshal.Copy(pDecrypted, buff, sbAdd.Length, (int)dwDecryptedLength);
 
-				if (pReverseData != IntPtr.Zero)
+				if (pDecrypted != IntPtr.Zero)
 				{
-					Marshal.FreeHGlobal(pReverseData);
-					pReverseData = IntPtr.Zero;
+					Marshal.FreeHGlobal(pDecrypted);
+					pDecrypted = IntPtr.Zero;
 				}
 
 				if (para.CertStores != IntPtr.Zero)
@@ -734,10 +733,10 @@ namespace EAGetMail
 					pData = IntPtr.Zero;
 				}
 
-				if (pReverseData != IntPtr.Zero)
+				if (pDecrypted != IntPtr.Zero)
 				{
-					Marshal.FreeHGlobal(pReverseData);
-					pReverseData = IntPtr.Zero;
+					Marshal.FreeHGlobal(pDecrypted);
+					pDecrypted = IntPtr.Zero;
 				}
 
 				if (para.CertStores != IntPtr.Zero)
@@ -756,10 +755,10 @@ namespace EAGetMail
 		}
 		
 		/// <summary>
-		/// Encrypts content for every certificate context in pphCertSigner using the given
-		/// algorithm OID and returns the encoded PKCS#7 enveloped message.
+		/// Encrypts content for every recipient certificate context in pphRecipientCert using the
+		/// given algorithm OID and returns the encoded PKCS#7 enveloped message.
 		/// </summary>
-		protected internal static byte[] EncryptMessage(IntPtr[] pphCertSigner, byte[] byContent, string strOID) 
+		protected internal static byte[] EncryptMessage(IntPtr[] pphRecipientCert, byte[] byContent, string strOID) 
 		{
 			// The provider type is 1 and the default key container is tried first. If that fails,
 			// flag 8 is retried, which creates a new keyset.
@@ -809,8 +808,8 @@ namespace EAGetMail
 			// allocated.
 			bRes = CryptEncryptMessage(
 				ref encryptPara,
-				(uint)pphCertSigner.Length,
-				pphCertSigner,
+				(uint)pphRecipientCert.Length,
+				pphRecipientCert,
 				pbContent,
 				cbContent,
 				IntPtr.Zero,
@@ -831,8 +830,8 @@ namespace EAGetMail
 		
 			bRes = CryptEncryptMessage(
 				ref encryptPara,
-				(uint)pphCertSigner.Length,
-				pphCertSigner,
+				(uint)pphRecipientCert.Length,
+				pphRecipientCert,
 				pbContent,
 				cbContent,
 				pbEncrypted,
@@ -885,9 +884,9 @@ namespace EAGetMail
 			signPara.CertCount = 1;
 			// CertArray points to a one-element array holding the signer's own context, so the
 			// signature carries the certificate a verifier needs.
-			IntPtr pSignAttribs = Marshal.AllocHGlobal( Marshal.SizeOf(typeof(IntPtr)) );
-			Marshal.WriteIntPtr(pSignAttribs, hCertSigner);
-			signPara.CertArray = pSignAttribs;
+			IntPtr pCertArray = Marshal.AllocHGlobal( Marshal.SizeOf(typeof(IntPtr)) );
+			Marshal.WriteIntPtr(pCertArray, hCertSigner);
+			signPara.CertArray = pCertArray;
 			signPara.UnauthAttrCount = 0;
 			signPara.SignerFlags = 0;
 			signPara.AuthAttrCount = 0;
@@ -925,7 +924,7 @@ namespace EAGetMail
 				int nError = LastError();
 					
 				Marshal.FreeHGlobal(pbContent);
-				Marshal.FreeHGlobal(pSignAttribs);
+				Marshal.FreeHGlobal(pCertArray);
 				throw new System.ComponentModel.Win32Exception(nError);
 			}
 
@@ -943,7 +942,7 @@ namespace EAGetMail
 			// The inputs are freed before the result is checked, and the error code is read right
 			// after, before any other native call runs.
 			Marshal.FreeHGlobal(pbContent);
-			Marshal.FreeHGlobal(pSignAttribs);
+			Marshal.FreeHGlobal(pCertArray);
 
 			if (!bRet)
 			{
