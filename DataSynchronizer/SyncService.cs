@@ -20,11 +20,9 @@ namespace DataSynchronizer
 
         public System.Collections.IList SynchronizeEvents()
         {
-            System.Collections.IList output;
             // Each call runs one pass as of the current local time; ToList materializes the
             // results so the sync is fully carried out before the list is returned.
-            output = eventManager.Synchronize(DateTime.Now).ToList();
-            return output;
+            return eventManager.Synchronize(DateTime.Now).ToList();
         }
     }
 }

@@ -32,7 +32,7 @@ namespace NetSuiteAdapter
                 Extension = DocumentHelper.GetDocumentExtension(doc),
                 Contents = doc.content,
                 FileId = doc.internalId
-            }).Cast<GenericDocument>();
+            });
         }
 
         public void LoadItemContents(IEnumerable<GenericDocument> items)

@@ -33,7 +33,7 @@ namespace NetSuiteMailHelper
                 role.internalId = "3";
                 passport.role = role;
                 passport.password = "YOUR_PASSWORD";
-                Status loginResponse = newService.login(passport).status;
+                newService.login(passport);
                 service = newService;
                 oClient.Connect(oServer);
                 Imap4Folder[] folders = oClient.Imap4Folders;
@@ -52,14 +52,14 @@ namespace NetSuiteMailHelper
                     // The file name is the sender name plus the received time with invalid
                     // characters turned into '_', e.g. "Ann 05-03-2009 02-15-30.eml". The hh
                     // format is 12-hour, so mails an AM/PM pair apart overwrite each other.
-                    savepath = System.IO.Path.Combine(Environment.CurrentDirectory, ToFileName(oMail.From.Name.ToString() + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml"));
+                    savepath = System.IO.Path.Combine(Environment.CurrentDirectory, ToFileName(oMail.From.Name + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml"));
                     // Each mail is written to disk in the current directory first; the bytes are
                     // read back from that file for the upload.
                     oMail.SaveAs(savepath, true);
                     byte[] inputByte = System.IO.File.ReadAllBytes(savepath);
                     // Inbound mail goes to folder 7. The uploaded name is not passed through
                     // ToFileName, so it can differ from the saved file name.
-                    UploadDoument(inputByte, oMail.From.Name.ToString() + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml",
+                    UploadDoument(inputByte, oMail.From.Name + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml",
                         "7");
                 }
                 Imap4Folder folderMain = Array.Find(folders,
@@ -75,10 +75,10 @@ namespace NetSuiteMailHelper
                 {
                     MailInfo info = outboundinfos[i];
                     Mail oMail = oClient.GetMail(info);
-                    savepath = System.IO.Path.Combine(Environment.CurrentDirectory, ToFileName(oMail.From.Name.ToString() + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml"));
+                    savepath = System.IO.Path.Combine(Environment.CurrentDirectory, ToFileName(oMail.From.Name + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml"));
                     oMail.SaveAs(savepath, true);
                     byte[] inputByte = System.IO.File.ReadAllBytes(savepath);
-                    UploadDoument(inputByte, oMail.From.Name.ToString() + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml",
+                    UploadDoument(inputByte, oMail.From.Name + " " + oMail.ReceivedDate.ToString("dd-MM-yyyy hh-mm-ss") + ".eml",
                         "8");
                 }
                 oClient.Quit();
